@@ -1,0 +1,1231 @@
+using System;
+using System.IO.Ports;
+using System.Threading;
+using System.Timers;
+
+
+
+
+
+namespace Jallatia
+	{
+	using System;
+	using System.Timers;
+	using System.Threading;
+	using System.IO.Ports;
+
+
+
+	public class PYDK_Asic_Arran_v01_StaticProperties
+		{
+
+
+		public byte[] reg_CCP { get { return _reg_CCP; } set { _reg_CCP = value; } }
+		public byte[] reg_AFE { get { return _reg_AFE; } set { _reg_AFE = value; } }
+		public byte[] reg_WUP { get { return _reg_WUP; } set { _reg_WUP = value; } }
+		public byte[] reg_ENG { get { return _reg_ENG; } set { _reg_ENG = value; } }
+		public byte[] reg_VER { get { return _reg_VER; } set { _reg_VER = value; } }
+		public byte[] DetectorConfig { get { return _DetectorConfig; } set { _DetectorConfig = value; } }
+		private byte[] _reg_CCP = new byte[7];
+		private byte[] _reg_AFE = new byte[5];
+		private byte[] _reg_WUP = new byte[24];
+		private byte[] _reg_ENG = new byte[4];
+		private byte[] _reg_VER = new byte[4];
+		private byte[] _DetectorConfig = new byte[7];
+
+		}
+		public static class PYDK_Asic_Arran_v01_StaticPropertiesDefinition
+		{
+		/// <summary>
+		/// One shared instance backs all the static accessors. The arrays are handed out by
+		/// reference, so a write through one accessor is seen by all.
+		/// </summary>
+		private static PYDK_Asic_Arran_v01_StaticProperties ezPyro = new PYDK_Asic_Arran_v01_StaticProperties();
+
+		public static byte[] CCP { get { return ezPyro.reg_CCP; } set { ezPyro.reg_CCP = value; } }
+		public static byte[] AFE { get { return ezPyro.reg_AFE; } set { ezPyro.reg_AFE = value; } }
+		public static byte[] WUP { get { return ezPyro.reg_WUP; } set { ezPyro.reg_WUP = value; } }
+		public static byte[] ENG { get { return ezPyro.reg_ENG; } set { ezPyro.reg_ENG = value; } }
+		public static byte[] VER { get { return ezPyro.reg_VER; } set { ezPyro.reg_VER = value; } }
+		public static byte[] Config { get { return ezPyro.DetectorConfig; } set { ezPyro.DetectorConfig = value; } }
+
+
+		}
+
+
+
+
+
+
+	public class PYDK_Asic_Plata_v01 : Detector
+		{
+
+
+		public string productString;
+		SerialPort serialPort;
+		int rmsCnt = 0;
+
+		int currentChannel = 0;
+		private short[] _keystroke = new short[2];
+
+		public PYDK_Asic_Plata_v01()
+			{
+			timer1.Elapsed += new ElapsedEventHandler(timer1_Tick);
+			timer1.Enabled = false;
+			}
+
+        public short[] keys
+			{
+			get { return _keystroke; }
+			set { _keystroke = value; }
+			}
+
+
+		//////////////////////////
+		//Command interface
+
+		byte _commandToSend = (byte)0;
+		/// <summary>
+		/// Handshake with processFrame. The setter first stops the stream and waits until
+		/// processFrame has sent the stop byte and seen the board's acknowledgment. It then stores
+		/// the command and blocks until processFrame has sent it and cleared the field. Only
+		/// processFrame clears it, so the thread running processFrame must never assign this
+		/// property or it waits forever.
+		/// </summary>
+		byte commandToSend
+			{
+			get { return _commandToSend; }
+			set
+				{
+				if (isStreaming)
+					{
+					isStreaming = false;
+					while (wasStreaming) Thread.Sleep(1);
+					}
+				_commandToSend = value;
+				while (_commandToSend != (byte)0) Thread.Sleep(1); //wait for command to be processed
+				}
+			}
+
+		private byte[] _reg_Temp = new byte[3];
+		public byte[] reg_Temp
+			{
+			get
+				{
+				// Capture the state first, because the commandToSend setter clears isStreaming. If
+				// the stream was running it is restarted with command 9.
+				bool tmpStreaming = isStreaming;
+				commandToSend = (byte)2;
+				if (tmpStreaming)
+					{
+					commandToSend = (byte)9;
+					isStreaming = true;
+					}
+
+				return _reg_Temp;
+				}
+			set
+				{
+				_reg_Temp = value;
+				}
+			}
+
+		private byte[] _reg_Status = new byte[11];
+		public byte[] reg_Status
+			{
+			get
+				{
+				bool tmpStreaming = isStreaming;
+				commandToSend = (byte)3;
+				if (tmpStreaming)
+					{
+					commandToSend = (byte)9;
+					isStreaming = true;
+					}
+
+				return _reg_Status;
+				}
+			set
+				{
+				bool tmpStreaming = isStreaming;
+				_reg_Status = value;
+				commandToSend = (byte)4;
+				if (tmpStreaming)
+					{
+					commandToSend = (byte)9;
+					isStreaming = true;
+					}
+
+				}
+			}
+
+		public void asicEnable()
+			{
+			bool tmpStreaming = isStreaming;
+			commandToSend = (byte)7;
+			if (tmpStreaming)
+				{
+				commandToSend = (byte)9;
+				isStreaming = true;
+				}
+			}
+
+
+		public void asicDisable()
+			{
+			// Stop the stream with 255 before sending the disable command, so its reply line is
+			// not mixed with frame data.
+			commandToSend = (byte)255;
+			isStreaming = false;
+			commandToSend = (byte)8;
+			}
+
+
+		public void enableStreamPoll()
+			{
+			commandToSend = 10;
+			isStreaming = true;
+			}
+
+
+		public void enableStreamIrq()
+			{
+			commandToSend = 9;
+			isStreaming = true;
+			}
+
+
+		public void disableStream()
+			{
+            commandToSend = (byte)255;
+            isStreaming = false;
+
+			}
+
+		public string testNull()
+			{
+			return commandRecieved;
+			}
+
+
+
+    public void sendMeNow()
+			{
+
+			commandToSend = 1;
+			isStreaming = true;
+			}
+
+
+
+
+		public void pauseStream()
+			{
+
+			// Wait until the stream is both requested and running on the board, so the stop is
+			// made against an active stream. Returns without change once the connection drops.
+			while (!isStreaming || !wasStreaming)
+				{
+				Thread.Sleep(1);
+				if (!isConnected) { return; }
+				}
+			isStreaming = false;
+			}
+
+		public void resumeStream()
+			{
+			commandToSend = (byte)9;
+			isStreaming = true;
+			}
+
+
+		public void resetMe()
+			{
+			commandToSend = (byte)13;
+			commandToSend = (byte)12;
+			commandToSend = (byte)9;
+			isStreaming = true;
+
+			}
+
+		public void testReg()
+			{
+			commandToSend = (byte)3;
+			commandToSend = (byte)9;
+			isStreaming = true;
+			}
+
+		////////////////
+		//protected override methods
+
+		protected override void initDetector()
+			{
+
+			try
+				{
+				serialPort = new SerialPort(comPort, 115200, Parity.None, 8, StopBits.One);
+				serialPort.ReadTimeout = 2000;
+				serialPort.NewLine = "\n";
+				serialPort.ReadBufferSize = 60000;
+				serialPort.Open();
+
+				if (serialPort.IsOpen)
+					{
+
+					try
+						{
+						isConnected = true;
+						setStreamingMode(2);
+
+						// Each byte is sent on its own. 0xFF stops any running stream and its
+						// reply line is discarded, 0x1 returns the product string, then 0xFF again
+						// leaves the board idle.
+						Byte[] buff = { 0xFF, 0x1, 0xFF }; //clear then write 
+						string message;
+
+						serialPort.DiscardInBuffer();
+
+						serialPort.Write(buff, 0, 1);
+						message = serialPort.ReadLine(); //clear line
+
+						serialPort.Write(buff, 1, 1);
+						productString = serialPort.ReadLine();
+
+
+						serialPort.DiscardInBuffer();
+						serialPort.Write(buff, 2, 1);
+						message = serialPort.ReadLine(); //clear line
+
+
+						timer1.Enabled = true;
+						mytick = 5;
+						}
+					catch (TimeoutException)
+						{
+						// On timeout the port is closed and comPort is cleared.
+						if (serialPort.IsOpen) serialPort.Close();
+						isConnected = false;
+						System.Windows.Forms.MessageBox.Show("Data board not found on port " + comPort, "Error");
+						comPort = "";
+						}
+					}
+				}
+			catch (Exception ex)
+				{
+				if (serialPort != null)
+					if (serialPort.IsOpen) serialPort.Close();
+				isConnected = false;
+				}
+			}
+
+
+		/// <summary>
+		/// Two-step exchange. Send 0xFE, wait for the "Send Streaming Mode:" prompt, send the mode
+		/// byte, then expect a line containing "Ok". The read timeout is cut to 1000 ms for the
+		/// exchange and restored afterwards. A failure is only logged to the console and does not
+		/// stop the connect sequence.
+		/// </summary>
+		void setStreamingMode(int mode)
+			{
+			int orgTimeOut = serialPort.ReadTimeout;
+			serialPort.ReadTimeout = 1000;
+			bool RV = false;
+
+			Byte[] buff = new Byte[2];
+			string message;
+
+			buff[0] = 0xfe;
+			// mode must be 0-255; outside that range Convert.ToByte throws OverflowException,
+			// before the try below.
+			buff[1] = Convert.ToByte(mode);
+			serialPort.DiscardInBuffer();
+
+			serialPort.Write(buff, 0, 1);
+			try
+				{
+				message = serialPort.ReadLine();
+				if (message.Contains("Send Streaming Mode:"))
+					{
+					serialPort.Write(buff, 1, 1);
+					message = serialPort.ReadLine();
+					if (message.Contains("Ok"))
+						{
+						RV = true;
+						}
+					else { RV = false; }
+					}
+				else { RV = false; }
+
+				}
+			catch (TimeoutException)
+				{
+				RV = false;
+				}
+			if (RV)
+				{
+				Console.WriteLine("Streaming mode set to {0}.", buff[1].ToString());
+				}
+			else
+				{
+				Console.WriteLine("Problem setting streaming mode change.");
+				}
+
+			serialPort.ReadTimeout = orgTimeOut;
+			}
+
+
+		protected override void closeDetector()
+			{
+			if (serialPort != null)
+				{
+				if (serialPort.IsOpen)
+					{
+					try
+						{
+						// stop streaming 
+						Byte[] buff = new Byte[1] { 0xff };
+						serialPort.Write(buff, 0, 1);
+						serialPort.BaseStream.Flush();
+						// The pause gives the stop byte time to go out before the port is closed.
+						// Write errors are ignored so that the port is still closed.
+						System.Threading.Thread.Sleep(50);
+						}
+					catch (Exception ex) { }
+
+					serialPort.Close();
+					}
+				}
+			try
+				{
+				timer1.Enabled = false;
+				mytick = 5;
+				}
+			catch (Exception ex)
+				{
+				mytick = 5;
+				}
+
+			}
+
+
+
+
+		protected override void processFrame()
+			{
+			Byte[] buff = new Byte[18];
+			Byte[] tempbuff = new Byte[2];
+			Byte[] statusbuff = new Byte[10];
+			Int16[,] myData = new Int16[8, 1];
+			int count = 1;
+			try
+				{
+				if (isStreaming)
+					{
+					try
+						{
+						wasStreaming = true;
+						if (serialPort.BytesToRead >= 18)
+							{
+							serialPort.Read(buff, 0, buff.Length);
+							// Resynchronise on the byte stream. Until the buffer starts with FF FF
+							// and ends with FF followed by FE or FD, drop the oldest byte and read
+							// one more, so a misaligned frame is realigned one byte at a time.
+							while (!(buff[0] == 0xFF) || !(buff[1] == 0xFF) || !(buff[buff.Length - 2] == 0xFF) || ((!(buff[buff.Length - 1] == 0xFE)) && (!(buff[buff.Length - 1] == 0xFD))))
+								{
+								Array.Copy(buff, 1, buff, 0, buff.Length - 1);
+								serialPort.Read(buff, buff.Length - 1, 1);
+								if (count > buff.Length)
+									{
+									break;
+									}
+
+								}
+							// Frame layout: bytes 0-1 are FF FF, bytes 2-13 hold six big-endian
+							// 16-bit values, bytes 14 and 15 are single-byte values, and bytes
+							// 16-17 are the trailer. Example: bytes 2,3 = 0x01,0x2C give 300;
+							// 0xFF,0x38 give 65336, which the Int16 cast wraps to -200.
+							for (int i = 0; i < 6; i++)
+								{
+								UInt16 tmpLo = buff[3 + 2 * i];
+								UInt16 tmpHi = buff[2 + 2 * i];
+								myData[i, 0] = (Int16)(tmpHi * 256 + tmpLo);
+								}
+							myData[6, 0] = buff[14];
+							myData[7, 0] = buff[15];
+							// Only frames ending in FE reach listeners; FD frames are read and
+							// decoded but dropped. Each delivered frame rewinds mytick to 5, and
+							// the 50 ms timer brings it to zero after about 250 ms without frames.
+							if ((newFrameEvent_out != null && buff[buff.Length - 1] == 0xFE)) { mytick = 5; newFrameEvent_out(myData, DateTime.Now); }
+							}
+						}
+					catch (TimeoutException ex) { }
+					}
+
+
+				else //not streaming
+					{
+
+					// The stream was stopped locally but the board may still be sending. Discard
+					// what is buffered, send the stop byte and read lines until the
+					// acknowledgment. Clearing wasStreaming then releases callers waiting in the
+					// commandToSend setter.
+					if (wasStreaming) //still in streaming mode
+						{
+						serialPort.DiscardInBuffer();
+						Byte[] buff2 = new Byte[1] { 255 };
+						serialPort.Write(buff2, 0, 1);
+
+						string tmp = serialPort.ReadLine();
+						try
+							{
+							while (tmp.Length >= 2 && !(tmp[tmp.Length - 1] == 'k') && !(tmp[tmp.Length - 2] == 'O'))
+								{
+								tmp = serialPort.ReadLine();
+								}
+							wasStreaming = false;
+							}
+						catch (TimeoutException ex) { }
+						}
+
+					else // get data 
+						{
+						if (commandToSend != 0)
+							{
+
+
+							Byte[] buffer = new Byte[1];
+							Byte[] buffer1 = new Byte[4];
+							buffer[0] = commandToSend;
+							serialPort.Write(buffer, 0, 1);
+
+							string message = " ";
+							switch (commandToSend)
+								{
+								case 1: //get product string
+									productString = serialPort.ReadLine();
+									// The backing field is cleared here, not the property, because
+									// the property setter blocks until the field is zero. Every
+									// case must clear it or the caller waiting in the setter never
+									// returns.
+									_commandToSend = 0;
+									break;
+
+								case 2: //get reg_Temp metrics
+									message = serialPort.ReadLine();
+									// Byte 0 is a status flag. It stays 0 unless both "Ok" lines
+									// arrive around the two data bytes; then it becomes 1 and the
+									// data is copied into bytes 1-2. Callers must check it before
+									// using the data.
+									_reg_Temp[0] = 0; //not ok yet
+									if (message.Contains("Ok"))
+										{
+										for (int i = 0; i < tempbuff.Length; i++) serialPort.Read(tempbuff, i, 1);
+										message = serialPort.ReadLine();
+										if (message.Contains("Ok"))
+											{
+											_reg_Temp[0] = 1; //Ok
+											Array.Copy(tempbuff, 0, _reg_Temp, 1, tempbuff.Length);
+											}
+										}
+									_commandToSend = 0;
+									break;
+
+								case 3: //get reg_Status
+									message = serialPort.ReadLine();
+									// Same scheme as reg_Temp: the flag is in byte 0 and the ten
+									// bytes read from the board go in bytes 1-10.
+									_reg_Status[0] = 0;// not ok yet
+									if (message.Contains("Ok"))
+										{
+										for (int i = 0; i < statusbuff.Length; i++) serialPort.Read(statusbuff, i, 1);
+
+										message = serialPort.ReadLine();
+										if (message.Contains("Ok"))
+											{
+											_reg_Status[0] = 1;//ok
+											Array.Copy(statusbuff, 0, _reg_Status, 1, statusbuff.Length);
+											}
+										}
+									_commandToSend = 0;
+									break;
+
+								case 4: //set reg_Status
+									message = serialPort.ReadLine();
+									// Byte 0 of _reg_Status is the local status flag and is not
+									// sent; the rest follows the board's prompt line. With the
+									// default 11-byte array that is 10 bytes.
+									serialPort.Write(_reg_Status, 1, _reg_Status.Length - 1);
+									message = serialPort.ReadLine();
+									if (!message.Contains("Ok")) message = "";
+									_commandToSend = 0;
+									break;
+								case 7: //enable ?
+									message = serialPort.ReadLine();
+									_commandToSend = 0;
+									break;
+								case 8: //disable ?
+									message = serialPort.ReadLine();
+									_commandToSend = 0;
+									break;
+								case 9: //enable streaming
+									_commandToSend = 0;
+									break;
+								case 10: //enable polling
+									message = serialPort.ReadLine();
+									_commandToSend = 0;
+									break;
+								case 11: //enable streaming
+									message = serialPort.ReadLine();
+									_commandToSend = 0;
+									break;
+								case 255: //disable streaming and empty recieve buffer
+									message = serialPort.ReadLine();
+									_commandToSend = 0;
+                                    break;
+								default:
+									throw new Exception("Error unexpected command : " + commandToSend);
+								}
+							}
+						}
+
+					}
+				}
+			catch (Exception ex)
+				{
+				// Any failure, including a read timeout or an unknown command, marks the board
+				// disconnected and clears both stream flags.
+				isConnected = false;
+
+				isStreaming = false;
+				wasStreaming = false;
+				}
+			}
+		unsafe float ByteArrayToSingle(byte[] buffer)
+			{
+			// Reads the first four bytes in machine byte order, so the buffer must hold at least
+			// four bytes.
+			fixed (byte* b = buffer)
+				{
+				return *(float*)b;
+				}
+			}
+
+
+		private void timer1_Tick(object source, ElapsedEventArgs e)
+			{
+			lock (this)
+				{
+				if (mytick > 0) mytick--;
+				}
+			}
+
+
+
+		public override int noXPixels()
+			{
+			return 0;
+			}
+		public override int noYPixels()
+			{
+			return 1;
+			}
+
+		bool isStreaming = false;
+		bool wasStreaming = true;
+		System.Timers.Timer timer1 = new System.Timers.Timer(50);
+		public string comPort = "";
+		public string commandRecieved = "";
+		int mytick = 5;
+
+
+
+
+		int convert2sComplement(byte[] bytes, int offset)
+			{
+			int RV = 0;
+			if ((bytes[offset] & 0x80) != 0)
+				{
+				// Sign-extends a big-endian 16-bit value. Example: 0xFF,0x38 gives 0xFFFFFF38,
+				// which the cast turns into -200; 0x01,0x2C gives 300. The result always fits in
+				// an Int16.
+				RV = (int)((0xFFFF0000 + (bytes[offset] << 8) + bytes[offset + 1]));
+				}
+			else
+				RV = (int)((bytes[offset] << 8) + bytes[offset + 1]);
+
+			return RV;
+			}
+
+
+		void extractSettings(string readSettings)
+			{
+			string tmp = readSettings;
+			string[] strings = tmp.Split(',');
+
+			for (int i = 0; i < strings.Length; i++)
+				{
+				string str = strings[i];
+				string[] vals = str.Split(('='));
+				string strCmd = vals[0];
+
+
+				}
+			}
+
+
+
+
+
+
+		void insertData(Int16[,] newData)
+			{
+			try
+				{
+				// Keeps a rolling window of the last 200 samples for four channels. Each call
+				// shifts the window left by one and writes the newest sample at index 199. newData
+				// needs at least four rows.
+				for (int x = 0; x < 4; x++)
+					{
+					for (int i = 0; i < 199; i++) testSample[x, i] = testSample[x, i + 1];
+					testSample[x, 199] = newData[x, 0];
+					}
+				}
+			catch (Exception e)
+				{
+				System.Windows.Forms.MessageBox.Show("inserting data - " + e);
+				// Any failure resets the whole window to zeros.
+				testSample = new int[4, 200];
+				}
+			}
+		long[,] rmsSum = new long[4, 1];
+		int[,] testSample = new int[4, 200];
+
+		} //end of class PYDK_Asic_Plata_v01
+
+
+
+	public class PYDK_FLM_01 : Detector
+		{
+
+
+		public string productString;
+		SerialPort serialPort;
+		int _noChannels = 0;
+		int currentChannel = 0;
+		private int[] _gain = new int[4];
+		private long[] _myData = new long[4];
+		/// <summary>
+		/// Counts down across connect attempts and is never reset, so one instance gets at most
+		/// five retries in total.
+		/// </summary>
+		private int InitDetectorRetries = 5; //5 retries to get going
+
+		public PYDK_FLM_01()
+			{
+			timer1.Elapsed += new ElapsedEventHandler(timer1_Tick);
+			timer1.Enabled = false;
+			}
+
+		//////////////////////////
+		//Command interface
+
+		byte _commandToSend = (byte)0;
+		byte commandToSend
+			{
+            get { return _commandToSend; }
+			set
+				{
+
+                // Unlike the other board's setter, this one always clears isStreaming. Callers
+                // must restart the stream with command 9 and set isStreaming again.
+                isStreaming = false;
+                while (wasStreaming) Thread.Sleep(1);
+                _commandToSend = value;
+				while (_commandToSend != (byte)0) Thread.Sleep(1); //wait for command to be processed
+                }
+			}
+
+		private string _decRatio = " ";
+
+
+
+		public string testNull()
+			{
+            while (!isStreaming || !wasStreaming)
+                {
+                Thread.Sleep(1);
+                if (!isConnected) { return " ERROR - Not connected"; }
+                }
+            // Stopping first empties the stream, so the command reply is the next thing read. The
+            // fields are driven directly here because the stream is already stopped.
+            isStreaming = false; //cease streaming so buffer is empty and we are "in sync" with microcontroller
+
+            while (wasStreaming) Thread.Sleep(1);
+
+
+            _commandToSend = 5;
+            while (_commandToSend != (byte)0) Thread.Sleep(1); //wait for command to be processed
+
+            _commandToSend = 9;
+            while (_commandToSend != (byte)0) Thread.Sleep(1); //wait for command to be processed
+
+            isStreaming = true;
+
+            return commandRecieved;
+            
+			}
+
+
+		//cmd: 2
+		public int noChannels
+			{
+			get { return _noChannels; }
+			set
+				{
+				int oldVal = _noChannels;
+                // Waits until the stream is running on the board so the stop request has something
+                // to stop. Returns with the value unchanged when disconnected.
+                while (!isStreaming || !wasStreaming)
+                    {
+                    Thread.Sleep(1);
+                    if (!isConnected) { return; }
+                    }
+                _noChannels = value;
+
+				commandToSend = 2;
+
+				//send 9 - restart streaming
+				commandToSend = 9;
+				isStreaming = true;
+				}
+
+			}
+
+		//cmd: 3
+		public void setGain(int tmpCh, int tmpGain)
+			{
+            while (!isStreaming || !wasStreaming)
+                {
+                Thread.Sleep(1);
+                if (!isConnected) { return; }
+                }
+            // tmpCh must be 0-3, the size of _gain.
+            _gain[tmpCh] = tmpGain;
+			currentChannel = tmpCh;
+			commandToSend = 3;
+
+			//send 9 - restart streaming
+			commandToSend = 9;
+			isStreaming = true;
+			}
+		public int[] gain
+			{
+			get { return _gain; }
+			set
+				{
+                while (!isStreaming || !wasStreaming)
+                    {
+                    Thread.Sleep(1);
+                    if (!isConnected) { return; }
+                    }
+                // The new array must hold at least four gains. Each one is sent as its own command
+                // 3 for channels 0 to 3 before the stream restarts.
+                _gain = value;
+				currentChannel = 0;
+				commandToSend = 3;
+
+				currentChannel = 1;
+				commandToSend = 3;
+
+				currentChannel = 2;
+				commandToSend = 3;
+
+				currentChannel = 3;
+				commandToSend = 3;
+				//send 9 - restart streaming
+				commandToSend = 9;
+				isStreaming = true;
+				}
+			}
+
+		public Int64[] myData
+            {
+			// Returns the same array that processFrame overwrites on every frame, not a copy.
+			get { return _myData; }
+            }
+
+		//cmd:12
+		public void getSettings()
+			{
+			while (!isStreaming || !wasStreaming)
+                {
+                Thread.Sleep(1);
+                if (!isConnected) { return; }
+                }
+            commandToSend = 12;
+
+			//send 9 - restart streaming
+			commandToSend = 9;
+			isStreaming = true;
+			}
+
+		public void resetMe()
+			{
+			while (!isStreaming || !wasStreaming)
+                {
+                Thread.Sleep(1);
+                if (!isConnected) { return; }
+                }
+            commandToSend = 13;
+
+			//send 9 - restart streaming
+			commandToSend = 9;
+			isStreaming = true;
+			}
+
+		public string getDecRatio()
+			{
+			while (!isStreaming || !wasStreaming)
+                {
+                Thread.Sleep(1);
+                if (!isConnected) { return ""; }
+                }
+            commandToSend = 0xFE;
+
+
+			//send 9 - restart streaming
+			commandToSend = 9;
+			isStreaming = true;
+
+			return _decRatio;
+			}
+
+
+		////////////////
+		//protected override methods
+
+		protected override void initDetector()
+			{
+			try
+				{
+				serialPort = new SerialPort(comPort, 115200, Parity.None, 8, StopBits.One);
+				serialPort.ReadTimeout = 2000;
+				serialPort.NewLine = "\n";
+				serialPort.ReadBufferSize = 60000;
+				serialPort.Open();
+                if (serialPort.IsOpen)
+                    {
+                    try
+                        {
+                        // Connect sequence, one byte at a time: 0xFF stops the stream, and 0x1
+                        // returns the product string (the first read only takes the stop reply).
+                        // 0xC returns the settings, which fill _noChannels and _gain and so fix
+                        // the frame size. 0x9 starts streaming.
+                        Byte[] buff = { 0xFF, 0x1, 0xC, 0x9 }; //clear then write 
+                        string message;
+
+                        serialPort.DiscardInBuffer();
+
+                        serialPort.Write(buff, 0, 1);
+                        productString = serialPort.ReadLine();
+                        serialPort.Write(buff, 1, 1);
+                        productString = serialPort.ReadLine();
+                        serialPort.Write(buff, 2, 1);
+                        extractSettings(serialPort.ReadLine());
+
+                        serialPort.Write(buff, 3, 1);
+                        message = serialPort.ReadLine(); //clear line
+                        isStreaming = true;
+
+                        timer1.Enabled = true;
+                        mytick = 5;
+                        isConnected = true;
+                        }
+
+                    catch (TimeoutException)
+                        {
+                        if (serialPort.IsOpen) serialPort.Close();
+                        isConnected = false;
+
+                        // Post-decrement: values 5 to 1 retry and 0 gives up. The first attempt
+                        // plus five retries makes six tries before the message appears. Each retry
+                        // opens a new SerialPort.
+                        int tmp = InitDetectorRetries--;
+
+                        if (tmp > 0)
+                            {
+                            initDetector();
+                            }
+                        else
+                            {
+                            System.Windows.Forms.MessageBox.Show("Data board not found on port " + comPort, "Error");
+                            }
+                        }
+                    }
+                }
+            catch (Exception ex)
+				{
+				if (serialPort != null)
+					if (serialPort.IsOpen) serialPort.Close();
+				isConnected = false;
+				}
+			}
+
+		protected override void closeDetector()
+			{
+			if (serialPort != null)
+				{
+				if (serialPort.IsOpen)
+					{
+					try
+						{
+						// stop streaming 
+						Byte[] buff = new Byte[1] { 0xff };
+						serialPort.Write(buff, 0, 1);
+						serialPort.BaseStream.Flush();
+						System.Threading.Thread.Sleep(50);
+						}
+					catch (Exception ex) { }
+
+					serialPort.Close();
+					}
+				}
+			try
+				{
+				timer1.Enabled = false;
+				mytick = 5;
+				}
+			catch (Exception ex)
+				{
+				mytick = 5;
+				}
+
+			}
+
+        protected override void processFrame()
+            {
+            // A frame is FF FF, then _noChannels big-endian values, then FF FE. Example: 2
+            // channels give 2*2+4 = 8 bytes. myData has four rows, so more than four channels
+            // throws here and the catch marks the board disconnected.
+            Byte[] buff = new Byte[_noChannels * 2 + 4];
+            Int16[,] myData = new Int16[4, 1];
+            int count = 1;
+            try
+                {
+                if (isStreaming)
+                    {
+                    wasStreaming = true;
+
+                    if (serialPort.BytesToRead >= _noChannels * 2 + 4)
+                        {
+                        serialPort.Read(buff, 0, buff.Length);
+                        while (!(buff[0] == 0xFF) || !(buff[1] == 0xFF) || !(buff[buff.Length - 2] == 0xFF) || !(buff[buff.Length - 1] == 0xFE))
+                            {
+                            Array.Copy(buff, 1, buff, 0, buff.Length - 1);
+                            serialPort.Read(buff, buff.Length - 1, 1);
+                            if (count > buff.Length)
+                                {
+                                break;
+                                }
+
+                            }
+                        for (int i = 0; i < _noChannels; i++)
+                            {
+                            myData[i, 0] = Convert.ToInt16(convert2sComplement(buff, 2 + i * 2));
+                            }
+                        for (int i = 0; i < 4; i++)
+                            {
+                            // Channels beyond _noChannels read as 0 in myData.
+                            if (i < _noChannels) _myData[i] = myData[i, 0];
+                            else _myData[i] = 0;
+                            }
+                            if ((newFrameEvent_out != null)) { mytick = 5;  newFrameEvent_out(myData, DateTime.Now); }
+                        }
+                    }
+                else //not streaming
+                {
+
+                    if (wasStreaming) //still in streaming mode
+                        {
+                        serialPort.DiscardInBuffer();
+                        Byte[] buff2 = new Byte[1] { 0xff };
+                        serialPort.Write(buff2, 0, 1);
+
+                        string tmp = serialPort.ReadLine();
+                        try
+                            {
+                            while ((tmp.Length >= 2) && !(tmp[tmp.Length - 1] == 'k') && !(tmp[tmp.Length - 2] == 'o'))
+                                {
+                                tmp = serialPort.ReadLine();
+                                }
+                            wasStreaming = false;
+                            }
+                        catch (TimeoutException ex) { }
+                        }
+                    else // get data 
+                        {
+                        if (commandToSend != 0)
+                            {
+
+
+                            Byte[] buffer = new Byte[1];
+                            Byte[] buffer1 = new Byte[4];
+                            buffer[0] = commandToSend;
+                            serialPort.Write(buffer, 0, 1);
+
+                            string message = " ";
+                            switch (commandToSend)
+                                {
+                                case 1: //get product string
+                                    productString = serialPort.ReadLine();
+                                    _commandToSend = 0;
+                                    break;
+                                case 2: //set NoChannels
+                                    message = serialPort.ReadLine(); //clear line
+                                    buffer[0] = Convert.ToByte(_noChannels);
+                                    serialPort.Write(buffer, 0, 1);
+                                    message = serialPort.ReadLine(); //clear line
+                                    _commandToSend = 0;
+                                    break;
+
+                                case 3: //set Gain
+                                    message = serialPort.ReadLine(); //clear line
+                                    // The board takes the channel 1-based, so currentChannel 0 is
+                                    // sent as 1. Gain must be 0-255, or Convert.ToByte throws and
+                                    // the catch marks the board disconnected.
+                                    buffer[0] = Convert.ToByte(currentChannel + 1);
+                                    serialPort.Write(buffer, 0, 1);
+                                    message = serialPort.ReadLine(); //clear line
+                                    buffer[0] = Convert.ToByte(_gain[currentChannel]);
+                                    serialPort.Write(buffer, 0, 1);
+                                    message = serialPort.ReadLine(); //clear line
+                                    _commandToSend = 0;
+                                    break;
+                                case 9: //enable streaming
+                                    _commandToSend = 0;
+                                    break;
+                                case 12: //get settings
+                                    message = serialPort.ReadLine();
+                                    extractSettings(message);
+                                    _commandToSend = 0;
+                                    break;
+                                case 13: //reset 
+                                    message = serialPort.ReadLine();
+                                    _commandToSend = 0;
+                                    break;
+                                case 0xFE: //get decRatio
+                                    message = serialPort.ReadLine();
+                                    // The returned ratio is the raw reply line as sent by the
+                                    // board. It stays " " until the first query.
+                                    _decRatio = message;
+                                    _commandToSend = 0;
+                                    break;
+                                case 0xFF: //break
+                                    message = serialPort.ReadLine();
+                                    _commandToSend = 0;
+                                    break;
+                                default:
+                                    throw new Exception("Error unexpected command : " + commandToSend);
+                                }
+                            }
+                        }
+
+
+                    }
+                }
+            catch (Exception ex)
+                {
+                isConnected = false;
+
+                isStreaming = false;
+                wasStreaming = false;
+                }
+            }
+		unsafe float ByteArrayToSingle(byte[] buffer)
+			{
+			fixed (byte* b = buffer)
+				{
+				return *(float*)b;
+				}
+			}
+
+		bool isStreaming = false;
+		bool wasStreaming = true;
+		System.Timers.Timer timer1 = new System.Timers.Timer(50);
+		public string comPort = "";
+		public string commandRecieved = "";
+		private void timer1_Tick(object source, ElapsedEventArgs e)
+			{
+			lock (this)
+				{
+				if (mytick > 0) mytick--;
+				}
+			}
+
+		int mytick = 5;
+
+		int convert2sComplement(byte[] bytes, int offset)
+			{
+			int RV = 0;
+			if ((bytes[offset] & 0x80) != 0)
+				{
+				RV = (int)((0xFFFF0000 + (bytes[offset] << 8) + bytes[offset + 1]));
+				}
+			else
+				RV = (int)((bytes[offset] << 8) + bytes[offset + 1]);
+
+			return RV;
+			}
+
+
+		void extractSettings(string readSettings)
+			{
+			string tmp = readSettings;
+			// Settings arrive as comma-separated key=value pairs, and keys must match with their
+			// spaces. Example: "No channels =2, Gain 1 =3" sets _noChannels to 2 and _gain[0] to
+			// 3. Unknown keys are ignored; a known key with no '=' throws.
+			string[] strings = tmp.Split(',');
+
+			for (int i = 0; i < strings.Length; i++)
+				{
+				string str = strings[i];
+				string[] vals = str.Split(('='));
+				string strCmd = vals[0];
+
+				switch (strCmd)
+					{
+					case "No channels ": //Legacy space needed
+						_noChannels = Convert.ToInt32(vals[1]);
+						break;
+					case " Gain 1 ": //Legacy space needed
+						_gain[0] = Convert.ToInt32(vals[1]);
+						break;
+					case " Gain 2 ": //Legacy space needed
+						_gain[1] = Convert.ToInt32(vals[1]);
+						break;
+					case " Gain 3 ": //Legacy space needed
+						_gain[2] = Convert.ToInt32(vals[1]);
+						break;
+					case " Gain 4 ": //Legacy space needed
+						_gain[3] = Convert.ToInt32(vals[1]);
+						break;
+					default:
+						break;
+					}
+				}
+
+			}
+
+
+		public override int noXPixels()
+			{
+			// Reports the channel count read from the board settings.
+			return _noChannels;
+			}
+		public override int noYPixels()
+			{
+			return 1;
+			}
+
+		} //end of class PYDK_FLM_01
+	} //end of Namespace
