@@ -22,6 +22,9 @@ namespace Jallatia
 
 		private Thread captureThread;
 		private volatile bool capturing = false;
+		// Set once initDetector has returned: a driver may set isConnected before its handshake
+		// is done (the Plata board does), and it is still true from an earlier capture.
+		private volatile bool opened = false;
 
 		protected abstract void initDetector();
 		protected abstract void closeDetector();
@@ -47,6 +50,7 @@ namespace Jallatia
 			{
 			if (captureThread != null && captureThread.IsAlive) return;
 			capturing = true;
+			opened = false;
 			captureThread = new Thread(captureLoop);
 			captureThread.IsBackground = true;
 			captureThread.Start();
@@ -69,12 +73,24 @@ namespace Jallatia
 		/// </summary>
 		public bool isAlive()
 			{
-			return capturing && isConnected && captureThread != null && captureThread.IsAlive;
+			return capturing && opened && isConnected && captureThread != null && captureThread.IsAlive;
+			}
+
+		/// <summary>
+		/// Waits until the capture thread has run initDetector, at most 10 s, and tells whether
+		/// the board answered. False at once when capture was never started.
+		/// </summary>
+		public bool waitUntilDetectorStarted()
+			{
+			DateTime giveUp = DateTime.Now.AddSeconds(10);
+			while (capturing && !opened && DateTime.Now < giveUp) Thread.Sleep(10);
+			return isAlive();
 			}
 
 		private void captureLoop()
 			{
 			initDetector();
+			opened = true;
 			while (capturing && isConnected)
 				{
 				processFrame();

@@ -1228,4 +1228,686 @@ namespace Jallatia
 			}
 
 		} //end of class PYDK_FLM_01
+
+	/// <summary>
+	/// Driver of the ezPyro ASIC demo board, used by the flame, gas and gesture demos.
+	///
+	/// Wire protocol (ours; 921600 baud, 8N1). The host sends commands of two bytes, the code and
+	/// its complement, followed by any parameter bytes. The board answers every command with one
+	/// LF-terminated text line: "Ok", followed by hex bytes when it returns data, or "err" for a
+	/// pair whose second byte is not the complement or an unknown code.
+	///   77 88              stop streaming                                  -> "Ok"
+	///   01 FE              product string                                  -> "Jallatia Generic ezPyro ..."
+	///   02 FD              board information                               -> "Ok tt pp i0 .. i6" (type, pixels, 7 AFE board ids)
+	///   03 FC r            read register r                                 -> "Ok b0 b1 .."
+	///   04 FB d r n b..    write n bytes of register r of device d         -> "Ok"
+	///   05 FA              start streaming                                 -> "Ok", then frames
+	///   06 F9 s on off     emitter state (0 off, 2 run) and ON, OFF times (ms) -> "Ok"
+	///   0E F1              sleep: data frames stop, status frames go on    -> "Ok"
+	///   0F F0              wake up                                         -> "Ok"
+	/// Registers: 0 CCP (7 bytes), 1 AFE (5), 2 WUP (24), 3 ENG (4), 4 VER (4), 5 Config (7).
+	///   CCP[ch]    bits 0-2 gain index (gain = 1 shl index), bits 3-5 HPF index, bits 6-7 transconductance index
+	///   AFE[0]     sampling period - 1, in ms
+	///   AFE[1+ch]  bits 0-1 LPF index, bit 2 channel active, bit 7 low power (one frame per 6 periods)
+	///   WUP[0..3]  wake thresholds UHT, ULT, LHT, LLT (signal = byte * 128 - 16384); the board wakes
+	///              after WUP[4] frames in a row with the wake channel (WUP[5], 1-based) between
+	///              ULT and UHT or between LLT and LHT
+	///   Config[0]  bit 0 dark pixels
+	/// While streaming the board sends 40-byte frames: FF FF, nine big-endian 32-bit values, FF FE
+	/// for data or FF FD for status. In a data frame rows 0-3 are the channels, each the sum of the
+	/// period's 1 ms conversions (offset binary, 16384 is no signal), rows 4-6 are unused, row 7
+	/// counts frames and row 8 is the emitter flag (1 while the emitter is ON). A status frame
+	/// comes every 100 ms, also while the ASIC sleeps: row 0 is the ASIC state (0 awake, 1 asleep),
+	/// row 1 the rows (bits 0-6) that saturated since the last status.
+	/// </summary>
+	public class PYDK_Asic_Arran_v01 : Detector
+		{
+
+
+		public string productString;
+		SerialPort serialPort;
+		const int frameLength = 40;
+
+		byte _boardType = 0;
+		byte _noChannels = 0;
+		byte[] _boardIds = new byte[7];
+		private long[] _channelData = new long[4];
+		private bool[] _newSaturationEvent = new bool[7];
+		private byte[] _asicStatus = new byte[2];
+		byte _selectedDevice = 0;
+		byte emitterState = 0;
+		byte emitterOnTime = 50;
+		byte emitterOffTime = 50;
+
+		/// <summary>
+		/// The boards a program accepts: type, pixel count, channels used and AFE board ids.
+		/// </summary>
+		byte[][] boardArray = new byte[0][];
+		int _numberOfValidBoards = 0;
+
+		public PYDK_Asic_Arran_v01()
+			{
+			timer1.Elapsed += new ElapsedEventHandler(timer1_Tick);
+			timer1.Enabled = false;
+			}
+
+
+		//////////////////////////
+		//Command interface
+
+		byte[] _commandToSend = null;
+		string commandReply = "";
+		object commandLock = new object();
+
+		/// <summary>
+		/// Handshake with processFrame, as in the other drivers: the command is stored and the
+		/// caller waits until processFrame has stopped the stream, sent it, read the board's reply
+		/// line and cleared the field. The stream is restarted by processFrame afterwards. Several
+		/// threads may send (the gesture demo wakes the board from a task), so one command is
+		/// handled at a time. Without a running capture nothing is sent and "" is returned.
+		/// </summary>
+		string sendCommand(params byte[] command)
+			{
+			lock (commandLock)
+				{
+				if (!isAlive()) return "";
+				commandReply = "";
+				_commandToSend = command;
+				while (_commandToSend != null && isAlive()) Thread.Sleep(1); //wait for command to be processed
+				return commandReply;
+				}
+			}
+
+		/// <summary>
+		/// Sends a board command code with its complement.
+		/// </summary>
+		public void SendCommand(byte command)
+			{
+			sendCommand(command, (byte)~command);
+			}
+
+		public void ArranGoToSleep()
+			{
+			SendCommand(0x0E);
+			}
+
+		public void ArranWakeUp()
+			{
+			SendCommand(0x0F);
+			}
+
+		/// <summary>
+		/// Stops the stream on the board while capture keeps running, and waits until it has.
+		/// </summary>
+		public void StreamingStop()
+			{
+			isStreaming = false;
+			while (wasStreaming && isAlive()) Thread.Sleep(1);
+			}
+
+		/// <summary>
+		/// Ends the capture and so releases the port.
+		/// </summary>
+		public void Terminate()
+			{
+			stopCapture();
+			}
+
+
+		//////////////////////////
+		//Registers
+
+		const byte REG_CCP = 0;
+		const byte REG_AFE = 1;
+		const byte REG_WUP = 2;
+		const byte REG_ENG = 3;
+		const byte REG_VER = 4;
+		const byte REG_CONFIG = 5;
+
+		/// <summary>
+		/// The register cache is the shared store above. A read copies the board's bytes into the
+		/// cached array, so references handed out earlier see them.
+		/// </summary>
+		static byte[] cachedRegister(byte reg)
+			{
+			switch (reg)
+				{
+				case REG_CCP: return PYDK_Asic_Arran_v01_StaticPropertiesDefinition.CCP;
+				case REG_AFE: return PYDK_Asic_Arran_v01_StaticPropertiesDefinition.AFE;
+				case REG_WUP: return PYDK_Asic_Arran_v01_StaticPropertiesDefinition.WUP;
+				case REG_ENG: return PYDK_Asic_Arran_v01_StaticPropertiesDefinition.ENG;
+				case REG_VER: return PYDK_Asic_Arran_v01_StaticPropertiesDefinition.VER;
+				default: return PYDK_Asic_Arran_v01_StaticPropertiesDefinition.Config;
+				}
+			}
+
+		void readRegister(byte reg)
+			{
+			string reply = sendCommand(0x03, 0xFC, reg);
+			if (!reply.StartsWith("Ok")) return;
+			string[] values = reply.Substring(2).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+			byte[] cache = cachedRegister(reg);
+			for (int i = 0; i < values.Length && i < cache.Length; i++) cache[i] = Convert.ToByte(values[i], 16);
+			}
+
+		void writeRegister(byte reg, byte[] value)
+			{
+			byte[] cache = cachedRegister(reg);
+			// The caller may hand back the cached array itself after editing it in place.
+			if (value != cache) Array.Copy(value, cache, Math.Min(value.Length, cache.Length));
+			byte[] command = new byte[5 + cache.Length];
+			command[0] = 0x04;
+			command[1] = 0xFB;
+			command[2] = _selectedDevice;
+			command[3] = reg;
+			command[4] = (byte)cache.Length;
+			Array.Copy(cache, 0, command, 5, cache.Length);
+			sendCommand(command);
+			}
+
+		/// <summary>
+		/// The device the following register writes address.
+		/// </summary>
+		public byte SelectedDevice
+			{
+			set { _selectedDevice = value; }
+			}
+
+		public byte[] reg_AFE
+			{
+			get
+				{
+				readRegister(REG_AFE);
+				return cachedRegister(REG_AFE);
+				}
+			set { writeRegister(REG_AFE, value); }
+			}
+
+		/// <summary>
+		/// The cached AFE register, without asking the board.
+		/// </summary>
+		public byte[] _reg_AFE
+			{
+			get { return cachedRegister(REG_AFE); }
+			}
+
+		public byte[] reg_WUP
+			{
+			get
+				{
+				readRegister(REG_WUP);
+				return cachedRegister(REG_WUP);
+				}
+			set { writeRegister(REG_WUP, value); }
+			}
+
+		public byte[] Config
+			{
+			get
+				{
+				readRegister(REG_CONFIG);
+				return cachedRegister(REG_CONFIG);
+				}
+			set { writeRegister(REG_CONFIG, value); }
+			}
+
+		/// <summary>
+		/// Reads every register from the board into the cache, which the getters below read.
+		/// </summary>
+		public void UploadSettings()
+			{
+			for (byte reg = REG_CCP; reg <= REG_CONFIG; reg++) readRegister(reg);
+			}
+
+		/// <summary>
+		/// Writes the cached registers to the board: the channel, AFE and configuration registers,
+		/// then the wake-up register.
+		/// </summary>
+		public void DownloadSettings(bool channelSettings, bool wakeUpSettings)
+			{
+			if (channelSettings)
+				{
+				writeRegister(REG_CCP, cachedRegister(REG_CCP));
+				writeRegister(REG_AFE, cachedRegister(REG_AFE));
+				writeRegister(REG_CONFIG, cachedRegister(REG_CONFIG));
+				}
+			if (wakeUpSettings) writeRegister(REG_WUP, cachedRegister(REG_WUP));
+			}
+
+		public short SamplingPeriod
+			{
+			get { return (short)(cachedRegister(REG_AFE)[0] + 1); }
+			}
+
+		public void SetSamplingPeriod(short period)
+			{
+			byte[] afe = cachedRegister(REG_AFE);
+			afe[0] = (byte)(period - 1);
+			writeRegister(REG_AFE, afe);
+			}
+
+		/// <summary>
+		/// Low power is bit 7 of the channel AFE bytes, which the flame demo's power button also
+		/// toggles directly.
+		/// </summary>
+		public void SetLowPowerMode(bool lowPower)
+			{
+			byte[] afe = cachedRegister(REG_AFE);
+			for (int i = 1; i < 5; i++) afe[i] = (byte)(lowPower ? (afe[i] | 0x80) : (afe[i] & 0x7F));
+			writeRegister(REG_AFE, afe);
+			}
+
+		public bool GetLowPowerMode()
+			{
+			return (cachedRegister(REG_AFE)[1] & 0x80) != 0;
+			}
+
+		public void SetUseDarkPixels(bool useDarkPixels)
+			{
+			byte[] config = cachedRegister(REG_CONFIG);
+			config[0] = (byte)(useDarkPixels ? (config[0] | 0x01) : (config[0] & 0xFE));
+			writeRegister(REG_CONFIG, config);
+			}
+
+		/// <summary>
+		/// Replaces the masked bits of one byte of a register (bits already shifted) and sends it.
+		/// </summary>
+		void setChannelBits(byte reg, int index, int mask, int bits)
+			{
+			byte[] r = cachedRegister(reg);
+			r[index] = (byte)((r[index] & ~mask) | (bits & mask));
+			writeRegister(reg, r);
+			}
+
+		/// <summary>
+		/// Gain is the value 1, 2, 4 ... 64; the register holds its power of two.
+		/// </summary>
+		public void setGain(int channel, int gain)
+			{
+			int index = 0;
+			while ((2 << index) <= gain && index < 6) index++;
+			setChannelBits(REG_CCP, channel, 0x07, index);
+			}
+
+		public int ReadGain(int channel)
+			{
+			return 1 << (cachedRegister(REG_CCP)[channel] & 0x07);
+			}
+
+		public void SetHPFIndex(int index, int channel)
+			{
+			setChannelBits(REG_CCP, channel, 0x38, index << 3);
+			}
+
+		public int GetHPFIndex(int channel)
+			{
+			return (cachedRegister(REG_CCP)[channel] >> 3) & 0x07;
+			}
+
+		public void SetTransIndex(int index, int channel)
+			{
+			setChannelBits(REG_CCP, channel, 0xC0, index << 6);
+			}
+
+		public int GetTransIndex(int channel)
+			{
+			return (cachedRegister(REG_CCP)[channel] >> 6) & 0x03;
+			}
+
+		public void SetLPFIndex(int index, int channel)
+			{
+			setChannelBits(REG_AFE, channel + 1, 0x03, index);
+			}
+
+		public int GetLPFIndex(int channel)
+			{
+			return cachedRegister(REG_AFE)[channel + 1] & 0x03;
+			}
+
+		public void SetChannelActiveState(int channel, bool active)
+			{
+			setChannelBits(REG_AFE, channel + 1, 0x04, active ? 0x04 : 0);
+			}
+
+		public bool GetChannelActiveState(int channel)
+			{
+			return (cachedRegister(REG_AFE)[channel + 1] & 0x04) != 0;
+			}
+
+		/// <summary>
+		/// Each change sends the state with both times.
+		/// </summary>
+		public void SetEmitterTimings(byte onTime, byte offTime)
+			{
+			emitterOnTime = onTime;
+			emitterOffTime = offTime;
+			sendCommand(0x06, 0xF9, emitterState, emitterOnTime, emitterOffTime);
+			}
+
+		/// <summary>
+		/// 0 switches the emitter off, 2 runs it with the timings.
+		/// </summary>
+		public void SetEmitterState(int state)
+			{
+			emitterState = (byte)state;
+			sendCommand(0x06, 0xF9, emitterState, emitterOnTime, emitterOffTime);
+			}
+
+
+		//////////////////////////
+		//Board array
+
+		public int NumberOfValidBoards
+			{
+			get { return _numberOfValidBoards; }
+			}
+
+		/// <summary>
+		/// Makes room for n boards, dropping those added before.
+		/// </summary>
+		public void SetBoardArraySize(int n)
+			{
+			boardArray = new byte[n][];
+			_numberOfValidBoards = 0;
+			}
+
+		/// <summary>
+		/// Adds a board the program accepts: its type, its pixel count, the channels the program
+		/// uses and the AFE board ids it carries (zero-padded).
+		/// </summary>
+		public void AddBoards(byte boardType, byte pixels, byte channels, byte[] ids)
+			{
+			if (_numberOfValidBoards >= boardArray.Length) return;
+			byte[] entry = new byte[3 + ids.Length];
+			entry[0] = boardType;
+			entry[1] = pixels;
+			entry[2] = channels;
+			Array.Copy(ids, 0, entry, 3, ids.Length);
+			boardArray[_numberOfValidBoards++] = entry;
+			}
+
+		/// <summary>
+		/// Looks the connected board up in the board array by its type and AFE board ids. On a
+		/// match the channel count becomes the entry's.
+		/// </summary>
+		public bool Configure()
+			{
+			for (int b = 0; b < _numberOfValidBoards; b++)
+				{
+				byte[] entry = boardArray[b];
+				bool match = entry[0] == _boardType;
+				for (int i = 0; i < 7 && match; i++)
+					{
+					byte id = (3 + i < entry.Length) ? entry[3 + i] : (byte)0;
+					match = id == _boardIds[i];
+					}
+				if (match)
+					{
+					_noChannels = entry[2];
+					return true;
+					}
+				}
+			return false;
+			}
+
+		/// <summary>
+		/// The type the board reported on connect, 0 before any board answered.
+		/// </summary>
+		public byte ReturnBoardType()
+			{
+			return _boardType;
+			}
+
+		public byte noChannels
+			{
+			get { return _noChannels; }
+			}
+
+
+		//////////////////////////
+		//Stream state
+
+		/// <summary>
+		/// Latest value of each channel, in counts around zero.
+		/// </summary>
+		public long[] ChannelData
+			{
+			get { return _channelData; }
+			}
+
+		/// <summary>
+		/// Set per row (0-6) when the board reports a saturation; callers clear the flags.
+		/// </summary>
+		public bool[] NewSaturationEvent
+			{
+			get { return _newSaturationEvent; }
+			}
+
+		/// <summary>
+		/// [0] becomes 1 with every status frame (callers reset it), [1] is the ASIC state.
+		/// </summary>
+		public byte[] AsicStatus
+			{
+			get { return _asicStatus; }
+			}
+
+		/// <summary>
+		/// Set by the caller after the sleep command; cleared when the board reports that it
+		/// woke on its own.
+		/// </summary>
+		public bool detectorSleeping = false;
+
+		/// <summary>
+		/// True when nothing came from the board for about a second. Status frames keep coming
+		/// while the ASIC sleeps, so sleep does not read as a lost link.
+		/// </summary>
+		public bool noIncomingData
+			{
+			get { return mytick == 0; }
+			}
+
+
+		////////////////
+		//protected override methods
+
+		protected override void initDetector()
+			{
+			try
+				{
+				serialPort = new SerialPort(comPort, 921600, Parity.None, 8, StopBits.One);
+				serialPort.ReadTimeout = 1000;
+				serialPort.NewLine = "\n";
+				serialPort.ReadBufferSize = 60000;
+				serialPort.Open();
+				if (serialPort.IsOpen)
+					{
+					try
+						{
+						// Stop a stream left running, then read the product string, the board
+						// information and every register before streaming starts.
+						serialPort.DiscardInBuffer();
+						stopStream();
+						productString = exchange(new byte[] { 0x01, 0xFE });
+
+						string[] info = exchange(new byte[] { 0x02, 0xFD }).Substring(2).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+						_boardType = Convert.ToByte(info[0], 16);
+						for (int i = 0; i < 7; i++) _boardIds[i] = Convert.ToByte(info[2 + i], 16);
+
+						for (byte reg = REG_CCP; reg <= REG_CONFIG; reg++)
+							{
+							string[] values = exchange(new byte[] { 0x03, 0xFC, reg }).Substring(2).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+							byte[] cache = cachedRegister(reg);
+							for (int i = 0; i < values.Length && i < cache.Length; i++) cache[i] = Convert.ToByte(values[i], 16);
+							}
+
+						isStreaming = true;
+						wasStreaming = false;
+						mytick = reloadTicks;
+						timer1.Enabled = true;
+						isConnected = true;
+						}
+					catch (Exception)
+						{
+						if (serialPort.IsOpen) serialPort.Close();
+						isConnected = false;
+						}
+					}
+				}
+			catch (Exception ex)
+				{
+				if (serialPort != null)
+					if (serialPort.IsOpen) serialPort.Close();
+				isConnected = false;
+				}
+			}
+
+		/// <summary>
+		/// Sends a command and returns the board's reply line.
+		/// </summary>
+		string exchange(byte[] command)
+			{
+			serialPort.Write(command, 0, command.Length);
+			return serialPort.ReadLine();
+			}
+
+		/// <summary>
+		/// Sends the stop command and skips frame bytes still in flight until the "Ok" line. A
+		/// junk line only ends in "Ok" if the acknowledgement follows it.
+		/// </summary>
+		void stopStream()
+			{
+			Byte[] buff = { 0x77, 0x88 };
+			serialPort.Write(buff, 0, 2);
+			string tmp = serialPort.ReadLine();
+			while (!tmp.EndsWith("Ok")) tmp = serialPort.ReadLine();
+			wasStreaming = false;
+			}
+
+		protected override void closeDetector()
+			{
+			if (serialPort != null)
+				{
+				if (serialPort.IsOpen)
+					{
+					try
+						{
+						// stop streaming
+						Byte[] buff = new Byte[2] { 0x77, 0x88 };
+						serialPort.Write(buff, 0, 2);
+						serialPort.BaseStream.Flush();
+						System.Threading.Thread.Sleep(50);
+						}
+					catch (Exception ex) { }
+
+					serialPort.Close();
+					}
+				}
+			timer1.Enabled = false;
+			mytick = reloadTicks;
+			isStreaming = false;
+			wasStreaming = false;
+			}
+
+		/// <summary>
+		/// One pass: runs a pending command (stopping the stream first), or starts or stops the
+		/// stream as isStreaming asks, or decodes every complete frame waiting in the buffer. At a
+		/// 1 ms period the board sends a thousand frames a second, more than one frame per pass
+		/// would keep up with.
+		/// </summary>
+		protected override void processFrame()
+			{
+			try
+				{
+				if (_commandToSend != null)
+					{
+					if (wasStreaming) stopStream();
+					commandReply = exchange(_commandToSend);
+					mytick = reloadTicks;
+					_commandToSend = null;
+					}
+				else if (isStreaming && !wasStreaming)
+					{
+					serialPort.DiscardInBuffer();
+					exchange(new byte[] { 0x05, 0xFA });
+					wasStreaming = true;
+					}
+				else if (!isStreaming && wasStreaming)
+					{
+					stopStream();
+					}
+				else if (isStreaming)
+					{
+					while (serialPort.BytesToRead >= frameLength) readFrame();
+					}
+				}
+			catch (Exception ex)
+				{
+				// Any failure, including a read timeout, marks the board disconnected.
+				isConnected = false;
+				isStreaming = false;
+				wasStreaming = false;
+				}
+			}
+
+		void readFrame()
+			{
+			Byte[] buff = new Byte[frameLength];
+			serialPort.Read(buff, 0, buff.Length);
+			// Resynchronise one byte at a time until the buffer starts with FF FF and ends with
+			// FF FE or FF FD.
+			while (buff[0] != 0xFF || buff[1] != 0xFF || buff[frameLength - 2] != 0xFF || (buff[frameLength - 1] != 0xFE && buff[frameLength - 1] != 0xFD))
+				{
+				Array.Copy(buff, 1, buff, 0, buff.Length - 1);
+				serialPort.Read(buff, buff.Length - 1, 1);
+				}
+			uint[,] myData = new uint[9, 1];
+			for (int i = 0; i < 9; i++)
+				myData[i, 0] = ((uint)buff[2 + 4 * i] << 24) | ((uint)buff[3 + 4 * i] << 16) | ((uint)buff[4 + 4 * i] << 8) | buff[5 + 4 * i];
+			mytick = reloadTicks;
+
+			if (buff[frameLength - 1] == 0xFD)
+				{
+				// Status frame: the ASIC state and the rows that saturated.
+				_asicStatus[1] = (byte)myData[0, 0];
+				_asicStatus[0] = 1;
+				if (myData[0, 0] == 0) detectorSleeping = false;
+				for (int i = 0; i < 7; i++)
+					if ((myData[1, 0] & (1 << i)) != 0) _newSaturationEvent[i] = true;
+				return;
+				}
+
+			short period = SamplingPeriod;
+			for (int i = 0; i < 4; i++) _channelData[i] = myData[i, 0] / period - 16384;
+			if (newFrameEvent_out != null) newFrameEvent_out(myData, DateTime.Now);
+			}
+
+		private void timer1_Tick(object source, ElapsedEventArgs e)
+			{
+			lock (this)
+				{
+				if (mytick > 0) mytick--;
+				}
+			}
+
+		public override int noXPixels()
+			{
+			return _noChannels;
+			}
+		public override int noYPixels()
+			{
+			return 1;
+			}
+
+		volatile bool isStreaming = false;
+		volatile bool wasStreaming = false;
+		System.Timers.Timer timer1 = new System.Timers.Timer(50);
+		public string comPort = "";
+		/// <summary>
+		/// A second at 50 ms a tick: longer than any gap between status frames, and than a
+		/// listener busy for a moment.
+		/// </summary>
+		const int reloadTicks = 20;
+		volatile int mytick = reloadTicks;
+
+		} //end of class PYDK_Asic_Arran_v01
 	} //end of Namespace
