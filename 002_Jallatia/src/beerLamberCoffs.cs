@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using Demo_Gas_TO = Jallatia.ezPyroGasDemo; // the PYDK_TO gas demo this dialog was written for, under its later name
 
 namespace Jallatia
 {

@@ -783,11 +783,11 @@ namespace Jallatia
         }
         private void HPFSelected2(object sender, EventArgs e)
         {
-            Detector.SetHPFIndex(Ch1HPF.SelectedIndex, 2);
+            Detector.SetHPFIndex(Ch2HPF.SelectedIndex, 2);
         }
         private void HPFSelected3(object sender, EventArgs e)
         {
-            Detector.SetHPFIndex(Ch1HPF.SelectedIndex, 3);
+            Detector.SetHPFIndex(Ch3HPF.SelectedIndex, 3);
         }
         private void LPFSelected1(object sender, EventArgs e)
         {

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using GenericInput;
-using GenericOutput;
-using AppResourcesLib;
 using System.Drawing;
 
 namespace Jallatia

@@ -558,6 +558,7 @@ namespace Jallatia
                                 Detector.stopCapture();
                                 clearOscEvent();
                                 toShorts.outEvent -= frm.updateEvent_in;
+                                Detector.removeDelegate(toShorts.inEvent);
                                 MessageBox.Show("The Demo Kit was disconnected.", "Demo Kit Disconnected");
                             }
                         }
@@ -868,6 +869,7 @@ namespace Jallatia
                 set_gain4.Text = string.Format("{0}", Detector.ReadGain((byte)0x03));
                 Ch3HPF.Enabled = true;
                 Ch3HPF.SelectedIndex = Detector.GetHPFIndex((byte)0x03);
+                Ch3LPF.Enabled = true;
                 Ch3LPF.SelectedIndex = Detector.GetLPFIndex((byte)0x03);
                 Ch3Trans.Enabled = true;
                 Ch3Trans.SelectedIndex = Detector.GetTransIndex((byte)0x03);//0.1, 0.5, 1.0, 2.0, 5.0, 10

@@ -414,6 +414,7 @@ namespace Jallatia
 			this.SamplePeriod.TabIndex = 51;
 			this.SamplePeriod.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.SamplePeriod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.samplePeriodKeyDown);
+			this.SamplePeriod.Leave += new System.EventHandler(this.samplePeriodLeave);
 			// 
 			// label29
 			// 
@@ -657,6 +658,7 @@ namespace Jallatia
 			this.EmitterOFFTime.TabIndex = 32;
 			this.EmitterOFFTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.EmitterOFFTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.emitterOFFKeyDown);
+			this.EmitterOFFTime.Leave += new System.EventHandler(this.emitterOFFLeave);
 			// 
 			// label10
 			// 
@@ -723,6 +725,7 @@ namespace Jallatia
 			this.EmitterONTime.TabIndex = 7;
 			this.EmitterONTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.EmitterONTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.emitterONKeyDown);
+			this.EmitterONTime.Leave += new System.EventHandler(this.emitterONLeave);
 			// 
 			// label7
 			// 

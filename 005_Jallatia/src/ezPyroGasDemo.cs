@@ -214,7 +214,9 @@ namespace Jallatia
 									byte retries = 5;
                             		byte[] commandCheckVersion = {0x77, 0x88, 0x01, 0xFE};
 
-                            		responsestring = cPort.ReadExisting();
+                            		// Mono's ReadExisting waits ReadTimeout and throws when nothing is
+                            		// waiting, so it is called only when bytes are there.
+                            		if (cPort.BytesToRead > 0) responsestring = cPort.ReadExisting();
 
 									while (retries > 0)
 									{
@@ -278,7 +280,7 @@ namespace Jallatia
                                                 cPort.DiscardOutBuffer();
                                                 cPort.DiscardInBuffer();
 
-                                                cPort.ReadExisting();
+                                                if (cPort.BytesToRead > 0) cPort.ReadExisting();
 
                                                 cPort.Write(commandCheckVersion, 2, 2); //Starting index 2. Number of bytes 2
 
@@ -291,7 +293,7 @@ namespace Jallatia
             									if (responsestring.Contains("Jallatia Generic ezPyro"))
                                                 {
                                                     //remove Jallatia Generic ezPyro
-                                                    responsestring = responsestring.Remove(0, 21);
+                                                    responsestring = responsestring.Remove(0, 23);
 
                                                     //Replace it with 'Sensor'
                                                     responsestring = "Sensor" + responsestring;        
@@ -994,6 +996,7 @@ namespace Jallatia
 
                                 //Force a new serial port to be chosen
                                 connectToolStripMenuItem.DropDownItems.Remove(Ports);
+                                rescanPortsToolStripMenuItem.Visible = true;
                                 Detector = null;
                             }
                         }
@@ -1272,6 +1275,24 @@ namespace Jallatia
 
         private void PYDK_TO_V4_ResizeEnd(Object sender, EventArgs e)
         {
+        }
+
+        /// <summary>
+        /// The calibration dialog (beerLamberCoffs) hands back a, b, c and Vo for channel ch.
+        /// Coeffs keeps them per channel; BeerLambertCoffsPropsDefinition keeps the last set,
+        /// which is the one the concentration view reads.
+        /// </summary>
+        public void newCoefficients(int ch, double a, double b, double c, double vo)
+        {
+            Coeffs[ch][0] = (float)a;
+            Coeffs[ch][1] = (float)b;
+            Coeffs[ch][2] = (float)c;
+            Coeffs[ch][3] = (float)vo;
+
+            BeerLambertCoffsPropsDefinition.BeerCoff_a = a;
+            BeerLambertCoffsPropsDefinition.BeerCoff_b = b;
+            BeerLambertCoffsPropsDefinition.BeerCoff_c = c;
+            BeerLambertCoffsPropsDefinition.BeerCoff_I0 = vo;
         }
 
         private void aboutToolStripMenuItemClick(Object sender, EventArgs e)

@@ -464,6 +464,11 @@ namespace Jallatia
                 textBoxSpread.Enabled = true;
                 textBoxSizePrs.Enabled = true;
                 textBoxThrPrs.Enabled = true;
+                // clearSettings disabled these too after a lost or incompatible board.
+                selectGesture.Enabled = true;
+                selectSleep.Enabled = true;
+                buttonDefaultsGes.Enabled = true;
+                buttonDefaultsPrs.Enabled = true;
 
                 if (detectionMode == ALGO_GESTURE)
                 {
@@ -606,8 +611,7 @@ namespace Jallatia
             textBoxThrPrs.Text = "";
 
             selectGesture.Enabled = false;
-            // Gesture and sleep buttons stay disabled until settings are restored. updateSettings
-            // does not re-enable them.
+            // Gesture and sleep buttons stay disabled until updateSettings re-enables them.
             selectSleep.Enabled = false;
             buttonDefaultsGes.Enabled = false;
             buttonDefaultsPrs.Enabled = false;

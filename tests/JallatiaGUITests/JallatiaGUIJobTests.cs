@@ -1,0 +1,328 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using NUnit.Framework;
+
+using Arranlib;
+using BoardTests;
+using Jallatia;
+
+namespace JallatiaGUITests
+{
+    /// <summary>
+    /// JallatiaGUI's jobs against the ezPyro flame board stand-in (4 channels; the flame burns
+    /// for the first 20 s), each from a fresh window connected through its Detector menu.
+    /// </summary>
+    [TestFixture]
+    public class JallatiaGUIJobTests
+    {
+        BoardStandIn myBoard;
+        JallatiaGUI myWindow;
+        System.Windows.Forms.Timer myAnswerer;
+        // Answers each dialog the window opens, from inside that dialog's own loop; message
+        // boxes are closed and their texts kept.
+        Func<Form, bool> answer;
+        List<Form> answered = new List<Form>();
+        List<string> messages = new List<string>();
+
+        static T Get<T>(object o, string name)
+        {
+            FieldInfo f = (o as Type ?? o.GetType()).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+            return (T)f.GetValue(o is Type ? null : o);
+        }
+
+        T get<T>(string name) { return Get<T>(myWindow, name); }
+        string text(string name) { return get<Control>(name).Text; }
+        PYDK_Asic_Arran_v01 detector { get { return Get<PYDK_Asic_Arran_v01>(typeof(JallatiaGUI), "Detector"); } }
+        FlameAlgorithmRatio algorithm { get { return get<FlameAlgorithmRatio>("flameAlgol"); } }
+
+        void click(string menuItem) { get<ToolStripMenuItem>(menuItem).PerformClick(); }
+
+        void call(string handler, EventArgs e)
+        {
+            typeof(JallatiaGUI).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(myWindow, new object[] { null, e });
+        }
+
+        // Runs the window's timers and handlers, as its message loop would, until done.
+        static bool pumpUntil(Func<bool> done, int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return done();
+        }
+
+        bool said(string part) { return messages.Any(m => m.Contains(part)); }
+
+        [SetUp]
+        public void Connect()
+        {
+            myBoard = BoardStandIn.OnFreeTtyUsb("arran", "flame");
+            myWindow = new JallatiaGUI();
+            myWindow.Show();
+            answered.Clear();
+            messages.Clear();
+            myAnswerer = new System.Windows.Forms.Timer();
+            myAnswerer.Interval = 50;
+            myAnswerer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f == myWindow || !f.TopLevel || !f.Visible || answered.Contains(f)) continue;
+                    // Marked first: an answer may open a message box and run this again inside it.
+                    answered.Add(f);
+                    FieldInfo box = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (box != null)
+                    {
+                        messages.Add((string)box.GetValue(f));
+                        f.Close();
+                    }
+                    else if (!answer(f))
+                    {
+                        answered.Remove(f);
+                    }
+                }
+            };
+            myAnswerer.Start();
+            answer = delegate (Form f)
+            {
+                if (!(f is ComportSelectorDialog)) return false;
+                Get<ListBox>(f, "listBoxPorts").SelectedItem = myBoard.PortName;
+                f.DialogResult = DialogResult.OK;
+                return true;
+            };
+            click("connectToolStripMenuItem");
+            Assert.IsTrue(pumpUntil(() => text("msch3") != "Ch 4 : --", 5000), "live values");
+        }
+
+        [TearDown]
+        public void Close()
+        {
+            myAnswerer.Dispose();
+            if (detector != null) detector.stopCapture();
+            myWindow.Close();
+            myBoard.Dispose();
+        }
+
+        [Test]
+        public void ConnectConfiguresTheKitAndDisconnectStops()
+        {
+            Assert.AreEqual("Connected on " + myBoard.PortName, text("labelStatus"));
+            StringAssert.IsMatch(@"^Ch 4 : -?\d+$", text("msch3"));
+            Assert.IsTrue(get<Panel>("panel_osc3").Visible, "four scopes");
+            Assert.AreEqual("64", text("set_gain4"));
+            Assert.AreEqual("Ch3: CWL = 4.48 um, BW = 620 nm", text("labelOsc2"));
+            Assert.AreEqual(0, detector.reg_AFE[1] & 0x80, "normal power");
+            Assert.IsTrue(pumpUntil(() => get<OscilloscopeWindow>("Osc3").dataRef.count > 100, 2000), "raw scope fed");
+
+            click("settingsToolStripMenuItem");
+            Assert.IsTrue(get<Panel>("panel_settings").Visible);
+            call("buttonClose_Click", EventArgs.Empty);
+            Assert.IsTrue(get<Panel>("panel_main").Visible);
+
+            click("connectToolStripMenuItem");
+            Assert.AreEqual("Connect", get<ToolStripMenuItem>("connectToolStripMenuItem").Text);
+            Assert.AreEqual("No Connection", text("labelStatus"));
+            Assert.IsFalse(detector.isAlive());
+        }
+
+        [Test]
+        public void GainAndFilterCombosReachTheBoard()
+        {
+            get<ComboBox>("set_gain2").Text = "16";
+            get<ComboBox>("Ch2HPF").SelectedIndex = 3;
+            Assert.IsTrue(get<ComboBox>("Ch3LPF").Enabled);
+            get<ComboBox>("Ch3LPF").SelectedIndex = 1;
+            get<ComboBox>("Ch1Trans").SelectedIndex = 2;
+            detector.UploadSettings();
+            Assert.AreEqual(16, detector.ReadGain(1));
+            Assert.AreEqual(3, detector.GetHPFIndex(2));
+            Assert.AreEqual(1, detector.GetHPFIndex(1), "channel 2's HPF is untouched");
+            Assert.AreEqual(1, detector.GetLPFIndex(3));
+            Assert.AreEqual(2, detector.GetTransIndex(1));
+        }
+
+        [Test]
+        public void SamplePeriodOutsideOneTo16IsRejected()
+        {
+            TextBox period = get<TextBox>("SamplePeriod");
+            MouseEventArgs mouse = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            period.Text = "20";
+            call("SamplePeriodChanged", mouse);
+            Assert.IsTrue(said("range 1 - 16 ms"));
+            Assert.AreEqual("1", period.Text);
+            Assert.AreEqual(1, detector.SamplingPeriod);
+
+            period.Text = "4";
+            call("SamplePeriodChanged", mouse);
+            Assert.AreEqual(4, detector.SamplingPeriod);
+            StringAssert.Contains("0.244 Hz/Bin", text("FFTBinWidthLabel"));
+            Assert.IsTrue(pumpUntil(() => Convert.ToDouble(get<FrameRateMonitor>("frm").freq()) < 300, 3000), "about 250 frames/s");
+        }
+
+        [Test]
+        public void LowPowerSetsTheAfeHighBitsAndSlowsTheFrames()
+        {
+            Button power = get<Button>("PowerButton");
+            power.PerformClick();
+            Assert.AreEqual("Normal Power", power.Text);
+            Assert.AreEqual(0x80, detector._reg_AFE[4] & 0x80);
+            Assert.IsTrue(pumpUntil(() => Convert.ToDouble(get<FrameRateMonitor>("frm").freq()) < 200, 3000), "1000 / 6 frames/s");
+
+            power.PerformClick();
+            Assert.AreEqual("Low Power", power.Text);
+            Assert.AreEqual(0, detector._reg_AFE[4] & 0x80);
+        }
+
+        [Test]
+        public void SleepShowsTheOverlayAndWakeUpResumes()
+        {
+            get<Button>("GoToSleepButton").PerformClick();
+            Assert.IsTrue(detector.detectorSleeping);
+            Assert.IsTrue(pumpUntil(() => get<Label>("SleepLabel_osc3").Visible, 1000), "sleep overlay");
+            Assert.IsFalse(get<Button>("PowerButton").Enabled);
+
+            get<Button>("WakeUpButton").PerformClick();
+            CyclicBufferShort scope = get<OscilloscopeWindow>("Osc0").dataRef;
+            scope.clear();
+            Assert.IsTrue(pumpUntil(() => !get<Label>("SleepLabel_osc0").Visible && scope.count > 100, 2000), "frames again");
+            Assert.AreEqual("Disconnect", get<ToolStripMenuItem>("connectToolStripMenuItem").Text);
+        }
+
+        [Test]
+        public void WakeUpDialogAppliesCheckedThresholds()
+        {
+            bool scopeFed = false, refused = false;
+            answer = delegate (Form f)
+            {
+                Arran_WUP dlg = (Arran_WUP)f;
+                NumericUpDown uht = Get<NumericUpDown>(f, "UHT");
+                // Run after this answer returns, so the message box Apply opens gets answered.
+                f.BeginInvoke((MethodInvoker)delegate
+                {
+                    scopeFed = pumpUntil(() => dlg.Osc1.dataRef.count > 100, 2000);
+                    uht.Value = 100;
+                    Get<Button>(f, "buttonApply").PerformClick();
+                    refused = uht.Value == 255;
+                    uht.Value = 200;
+                    Get<Button>(f, "buttonApply").PerformClick();
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                return true;
+            };
+            get<Button>("WUP_View").PerformClick();
+            Assert.IsTrue(scopeFed, "live scope");
+            Assert.IsTrue(said("Ensure that UHT is greater than ULT") && refused, "UHT below ULT refused");
+            Assert.AreEqual(200, detector.reg_WUP[0], "applied, then Cancel");
+        }
+
+        [Test]
+        public void AlgorithmDrawsSpectraAndBarsOverTheChosenRange()
+        {
+            get<ComboBox>("comboEnableAlgo").SelectedIndex = 0;
+            Assert.IsNotNull(algorithm);
+            Assert.AreEqual("Flame 2", text("ch3type"));
+            get<RadioButton>("radio2FFT").PerformClick();
+            Assert.IsTrue(get<Chart>("FFT_Chart0").Visible);
+            Series spectrum = get<Series>("FFT_3");
+            Assert.IsTrue(pumpUntil(() => spectrum.Points.Count() == 30, 3000), "bins to 30 Hz");
+            Assert.AreEqual(6, get<Series>("seriesRaw").Points.Count(), "Human, Reject (two each), Flame 1, Flame 2");
+
+            get<TextBox>("LowFreqInput").Text = "3";
+            get<TextBox>("HighFreqInput").Text = "8";
+            call("ApplyFreqSum_Click", EventArgs.Empty);
+            Assert.AreEqual("2.930", text("LowFreqBinUsed"));
+            Assert.AreEqual("7.813", text("HighFreqBinUsed"));
+            Assert.AreEqual(8, algorithm.HighFreqRange);
+            Assert.IsTrue(pumpUntil(() => spectrum.Points.ElementAt(4).Color == System.Drawing.Color.Red && spectrum.Points.ElementAt(8).Color == System.Drawing.Color.Black, 2000));
+
+            get<TextBox>("HighFreqInput").Text = "40";
+            call("ApplyFreqSum_Click", EventArgs.Empty);
+            Assert.IsTrue(said("integers between 0 and 30"));
+            Assert.AreEqual("8", text("HighFreqInput"));
+        }
+
+        [Test]
+        public void RatiosAndMultipliersDecideTheFlamePicture()
+        {
+            get<ComboBox>("comboEnableAlgo").SelectedIndex = 0;
+            PictureBox flame = get<PictureBox>("pictureflame");
+            get<TextBox>("HumanSigMultiplier").Text = "7";
+            get<TextBox>("Human_ThresholdRatio").Text = "12";
+            call("ApplySignalMultipliers_Click", EventArgs.Empty);
+            Assert.IsTrue(said("between 0 and 5") && said("between 0 and 10"));
+            Assert.AreEqual("1", text("HumanSigMultiplier"));
+            Assert.AreEqual("1.5", text("Human_ThresholdRatio"));
+
+            // The stand-in's flame is as strong on the Human channel as on Flame 1.
+            get<TextBox>("Human_ThresholdRatio").Text = "0.5";
+            call("ApplySignalMultipliers_Click", EventArgs.Empty);
+            Assert.IsTrue(pumpUntil(() => flame.Visible, 4000), "Flame 1 above Human * 0.5");
+            get<TextBox>("Human_ThresholdRatio").Text = "1.5";
+            call("ApplySignalMultipliers_Click", EventArgs.Empty);
+            Assert.IsTrue(pumpUntil(() => !flame.Visible, 3000), "Flame 1 below Human * 1.5");
+        }
+
+        [Test]
+        public void CsvCaptureRunsUntilStopped()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "jallatiagui-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            answer = delegate (Form f)
+            {
+                Get<TextBox>(f, "textBoxFile").Text = Path.Combine(dir, "capture.csv");
+                Get<NumericUpDown>(f, "numericLimit").Value = 0;
+                f.DialogResult = DialogResult.OK;
+                return true;
+            };
+            click("saveToCSVToolStripMenuItem");
+            Assert.IsTrue(pumpUntil(() => get<ToolStripStatusLabel>("writeStatus").Visible, 1000));
+            pumpUntil(() => false, 500);
+            click("saveToCSVToolStripMenuItem");
+            Assert.AreEqual("Save to CSV", get<ToolStripMenuItem>("saveToCSVToolStripMenuItem").Text);
+            string[] files = Directory.GetFiles(dir);
+            Assert.IsNotEmpty(files);
+            long written = files.Sum(f => new FileInfo(f).Length);
+            Assert.Greater(written, 1000);
+            pumpUntil(() => false, 300);
+            Assert.AreEqual(written, Directory.GetFiles(dir).Sum(f => new FileInfo(f).Length), "nothing after Stop");
+            Directory.Delete(dir, true);
+        }
+
+        [Test]
+        public void FullAndNormalScopeView()
+        {
+            OscilloscopeWindow scope = get<OscilloscopeWindow>("Osc2");
+            click("oscilloscopeFullViewToolStripMenuItem");
+            Assert.IsTrue(Get<bool>(scope, "myFullView"));
+            click("oscilloscopeNormalViewToolStripMenuItem");
+            Assert.IsFalse(Get<bool>(scope, "myFullView"));
+        }
+
+        [Test]
+        public void AboutOpensTheAboutBox()
+        {
+            Form about = null;
+            answer = delegate (Form f) { about = f; f.Close(); return true; };
+            click("aboutToolStripMenuItem");
+            Assert.IsInstanceOf<AboutBox>(about);
+        }
+
+        [Test]
+        public void LostLinkShowsTheDisconnectMessage()
+        {
+            myBoard.Stop();
+            Assert.IsTrue(pumpUntil(() => said("The Demo Kit was disconnected."), 5000));
+            Assert.AreEqual("Connect", get<ToolStripMenuItem>("connectToolStripMenuItem").Text);
+            Assert.IsTrue(pumpUntil(() => text("msch0") == "Ch 1 : --", 2000), "controls off");
+        }
+    }
+}
