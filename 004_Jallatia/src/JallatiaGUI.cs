@@ -638,9 +638,9 @@ namespace Jallatia
             if (frm != null)
             {
                 // An empty frequency string means no reading is available yet and is not treated
-                // as a drop-out.
+                // as a drop-out. A sleeping device sends no frames, so its rate is not checked.
                 string monitorFrequency = frm.freq();
-                if (monitorFrequency != "")
+                if (monitorFrequency != "" && !Detector.detectorSleeping)
                 {
                     // The minimum acceptable update rate is 0.3 in low-power mode and 2.0
                     // otherwise. Example: a normal-mode reading of 1.5 marks the link as inactive.

@@ -13,9 +13,6 @@ namespace Jallatia
 		{
 		// The rate is taken over about the last second of frames.
 		private const double cnWindowSeconds = 1.0;
-		// A pause this many mean frame intervals long ends a measurement; the next frame
-		// starts a new one.
-		private const double cnRestartIntervals = 4.0;
 
 		private Stopwatch myClock = Stopwatch.StartNew();
 		// Arrival time in seconds and sample count of each recent frame.
@@ -36,11 +33,6 @@ namespace Jallatia
 			lock (myTimes)
 				{
 				double now = myClock.Elapsed.TotalSeconds;
-				if (myTimes.Count > 0 && now - newest() > cnRestartIntervals * meanInterval())
-					{
-					myTimes.Clear();
-					myCounts.Clear();
-					}
 				myTimes.Enqueue(now);
 				myCounts.Enqueue(samples);
 				while (myTimes.Count > 2 && now - myTimes.Peek() > cnWindowSeconds)

@@ -20,7 +20,7 @@
 // inside one of the wake bands (ULT..UHT, LLT..LHT).
 // Signals, computed (counts at gain 1): options
 //   flame [channels=3|4]   flame board (type 0x43, 4 channels; 3: 0x42): a flame flickering at a
-//                          few Hz on the 4.35 um channels 0 and 2, weaker on 1 and 3; it burns
+//                          few Hz on the flame channels 2 and 3, weaker on 0 and 1; it burns
 //                          20 s and is out 10 s
 //   gas [channels=2|4]     gas board (type 0x70, 2 channels; 4: 0x40): the emitter's ON/OFF heat
 //                          on both channels, channel 0 (gas) absorbing a slowly changing share;
@@ -225,7 +225,7 @@ namespace BoardSim
                     if (u > 3) return 0;
                     double x = (c == 1) ? -1 : (c == 2) ? 1 : 0, y = (c == 0) ? 1 : (c == 3) ? -1 : 0;
                     double p;
-                    switch ((int)(t / 5) % 4)
+                    switch ((int)(since / 5) % 4)
                     {
                         case 0: p = x; break;
                         case 1: p = -y; break;
@@ -237,7 +237,7 @@ namespace BoardSim
                     return -1200 * d * Math.Exp(-d * d / 2);
                 default:
                     if (t % 30 >= 20) return 0;
-                    double[] weight = { 1.0, 0.3, 0.9, 0.2 };
+                    double[] weight = { 0.2, 0.3, 1.0, 0.9 };
                     return weight[c] * Program.Flame(t);
             }
         }

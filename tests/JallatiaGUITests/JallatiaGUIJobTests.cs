@@ -189,6 +189,9 @@ namespace JallatiaGUITests
             Assert.IsTrue(detector.detectorSleeping);
             Assert.IsTrue(pumpUntil(() => get<Label>("SleepLabel_osc3").Visible, 1000), "sleep overlay");
             Assert.IsFalse(get<Button>("PowerButton").Enabled);
+            // No frames come while asleep; the link check must not take that for a lost link.
+            pumpUntil(() => false, 2500);
+            Assert.IsTrue(get<Label>("SleepLabel_osc0").Visible, "still asleep and connected");
 
             get<Button>("WakeUpButton").PerformClick();
             CyclicBufferShort scope = get<OscilloscopeWindow>("Osc0").dataRef;
@@ -262,13 +265,12 @@ namespace JallatiaGUITests
             Assert.AreEqual("1", text("HumanSigMultiplier"));
             Assert.AreEqual("1.5", text("Human_ThresholdRatio"));
 
-            // The stand-in's flame is as strong on the Human channel as on Flame 1.
-            get<TextBox>("Human_ThresholdRatio").Text = "0.5";
+            // The stand-in's flame is strongest on Flame 1 and weak on Human.
+            Assert.IsTrue(pumpUntil(() => flame.Visible, 4000), "Flame 1 above Human * 1.5");
+            get<TextBox>("HumanSigMultiplier").Text = "4";
+            get<TextBox>("Human_ThresholdRatio").Text = "9";
             call("ApplySignalMultipliers_Click", EventArgs.Empty);
-            Assert.IsTrue(pumpUntil(() => flame.Visible, 4000), "Flame 1 above Human * 0.5");
-            get<TextBox>("Human_ThresholdRatio").Text = "1.5";
-            call("ApplySignalMultipliers_Click", EventArgs.Empty);
-            Assert.IsTrue(pumpUntil(() => !flame.Visible, 3000), "Flame 1 below Human * 1.5");
+            Assert.IsTrue(pumpUntil(() => !flame.Visible, 3000), "Flame 1 below Human * 4 * 9");
         }
 
         [Test]
