@@ -1392,6 +1392,11 @@ namespace Jallatia
             lblFFTBW1.Text = "0";
             lblFFTBW2.Text = "0";
             lblFFTBW3.Text = "0";
+            // The stopped timer would leave a shown flame picture up, and an algorithm turned off
+            // while disconnected would still be fed after a reconnect.
+            pictureflame.Visible = false;
+            if (flameAlgol != null)
+                tlpf.outEvent -= flameAlgol.inEvent;
 
             gpbFlaStrength.Enabled = false;
         }

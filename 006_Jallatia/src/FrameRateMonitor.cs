@@ -15,9 +15,12 @@ namespace Jallatia
 		private const double cnWindowSeconds = 1.0;
 
 		private Stopwatch myClock = Stopwatch.StartNew();
-		// Arrival time in seconds and sample count of each recent frame.
+		// Arrival time in seconds and sample count of each frame of the last second.
 		private Queue<double> myTimes = new Queue<double>();
 		private Queue<int> myCounts = new Queue<int>();
+		// Arrival time of the first frame, -1 before it.
+		private double myFirst = -1;
+		private int myFrames = 0;
 
 		public FrameRateMonitor()
 			{
@@ -33,64 +36,47 @@ namespace Jallatia
 			lock (myTimes)
 				{
 				double now = myClock.Elapsed.TotalSeconds;
+				if (myFirst < 0)
+					myFirst = now;
+				myFrames++;
 				myTimes.Enqueue(now);
 				myCounts.Enqueue(samples);
-				while (myTimes.Count > 2 && now - myTimes.Peek() > cnWindowSeconds)
-					{
-					myTimes.Dequeue();
-					myCounts.Dequeue();
-					}
+				prune(now);
 				}
 			}
 
 		/// <summary>
-		/// The measured samples per second in the current culture, or "" until two frames
-		/// have arrived. It falls once frames stop: with no frame for longer than the frames'
-		/// spacing, the rate can be no more than one frame per time since the last.
+		/// The samples counted over the last second, per second, in the current culture, or ""
+		/// until two frames have arrived. Frames that come late but in a burst still count, and
+		/// once frames stop the rate falls to 0 within a second.
 		/// </summary>
 		public string freq()
 			{
 			lock (myTimes)
 				{
-				if (myTimes.Count < 2)
+				if (myFrames < 2)
 					return "";
 				double now = myClock.Elapsed.TotalSeconds;
-				double rate = 1.0 / meanInterval() * meanSamples();
-				double quiet = now - newest();
-				if (quiet > 0)
-					rate = Math.Min(rate, meanSamples() / quiet);
-				return rate.ToString("F1");
-				}
-			}
-
-		private double newest()
-			{
-			double last = 0;
-			foreach (double t in myTimes)
-				last = t;
-			return last;
-			}
-
-		// Mean spacing of the held frames, in seconds.
-		private double meanInterval()
-			{
-			if (myTimes.Count < 2)
-				return cnWindowSeconds;
-			return Math.Max((newest() - myTimes.Peek()) / (myTimes.Count - 1), 1e-6);
-			}
-
-		// Mean samples per frame, leaving out the oldest frame as the interval does.
-		private double meanSamples()
-			{
-			int total = 0;
-			bool first = true;
-			foreach (int n in myCounts)
-				{
-				if (!first)
+				prune(now);
+				int total = 0;
+				foreach (int n in myCounts)
 					total += n;
-				first = false;
+				// During the first second the span runs from the first frame, which itself
+				// opens the span and is not counted.
+				double span = now - myFirst;
+				if (span < cnWindowSeconds)
+					return ((total - myCounts.Peek()) / Math.Max(span, 1e-6)).ToString("F1");
+				return (total / cnWindowSeconds).ToString("F1");
 				}
-			return (double)total / (myCounts.Count - 1);
+			}
+
+		private void prune(double now)
+			{
+			while (myTimes.Count > 0 && now - myTimes.Peek() > cnWindowSeconds)
+				{
+				myTimes.Dequeue();
+				myCounts.Dequeue();
+				}
 			}
 
 		private void timerDisplay_Tick(object sender, EventArgs e)

@@ -127,7 +127,7 @@ namespace SharedTests
             }
             double rate = Convert.ToDouble(frm.freq());
             Assert.That(rate, Is.InRange(20.0, 110.0));
-            Thread.Sleep(500);
+            Thread.Sleep(1100);
             Assert.That(Convert.ToDouble(frm.freq()), Is.LessThan(5.0));
             frm.Dispose();
         }
