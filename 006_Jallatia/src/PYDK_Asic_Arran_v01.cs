@@ -1302,7 +1302,7 @@ namespace Jallatia
 		/// <summary>
 		/// Handshake with processFrame, as in the other drivers: the command is stored and the
 		/// caller waits until processFrame has stopped the stream, sent it, read the board's reply
-		/// line and cleared the field. The stream is restarted by processFrame afterwards. Several
+		/// line, restarted the stream and cleared the field. Several
 		/// threads may send (the gesture demo wakes the board from a task), so one command is
 		/// handled at a time. Without a running capture nothing is sent and "" is returned.
 		/// </summary>
@@ -1823,6 +1823,14 @@ namespace Jallatia
 					if (wasStreaming) stopStream();
 					commandReply = exchange(_commandToSend);
 					mytick = reloadTicks;
+					// The stream is restarted before the caller goes on, so that frames follow
+					// the command at once (a rate check right after a wake-up would see none).
+					if (isStreaming)
+						{
+						serialPort.DiscardInBuffer();
+						exchange(new byte[] { 0x05, 0xFA });
+						wasStreaming = true;
+						}
 					_commandToSend = null;
 					}
 				else if (isStreaming && !wasStreaming)
