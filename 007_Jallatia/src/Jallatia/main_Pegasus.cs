@@ -1414,6 +1414,8 @@ namespace Jallatia
             {
                 panel_osc0.Height = 510;
                 panel_osc0.Width = 672;
+                // initialiseScopes re-adds the panels to put this one on top, which Mono ignores.
+                panel_osc0.BringToFront();
             }
             else
             {
