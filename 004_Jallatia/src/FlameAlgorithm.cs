@@ -42,7 +42,7 @@ namespace Jallatia
         int next = 0;
         int filled = 0;
         double[] response = new double[4];
-        double[] cosT, sinT, hann;
+        double[] hann;
         object myLock = new object();
 
         public FlameAlgorithm(int window, int channels, int[] thresholds, string[] filters, int[] gains)
@@ -66,16 +66,7 @@ namespace Jallatia
             for (int c = 0; c < 4; c++)
                 mainFFT[c] = new short[window / 2];
 
-            cosT = new double[window / 2];
-            sinT = new double[window / 2];
-            for (int k = 0; k < window / 2; k++)
-            {
-                cosT[k] = Math.Cos(2 * Math.PI * k / window);
-                sinT[k] = -Math.Sin(2 * Math.PI * k / window);
-            }
-            hann = new double[window];
-            for (int i = 0; i < window; i++)
-                hann[i] = 0.5 - 0.5 * Math.Cos(2 * Math.PI * i / window);
+            hann = HannWindow(window);
         }
 
         /// <summary>
@@ -117,14 +108,7 @@ namespace Jallatia
             {
                 double[] re = new double[window];
                 double[] im = new double[window];
-                double mean = 0;
-                for (int i = 0; i < window; i++)
-                    mean += samples[c][i];
-                mean /= window;
-                // Oldest sample first; the mean goes so a steady level leaves only bin 0 empty.
-                for (int i = 0; i < window; i++)
-                    re[i] = (samples[c][(next + i) % window] - mean) * hann[i];
-                fft(re, im);
+                Transform(samples[c], next, hann, 1, re, im);
 
                 short[] spectrum = new short[bins];
                 double max = 0;
@@ -156,8 +140,39 @@ namespace Jallatia
                 flameOutputCounter = FLAME_HOLD;
         }
 
-        // In-place iterative radix-2 FFT; the length is the window, a power of two.
-        private void fft(double[] re, double[] im)
+        /// <summary>
+        /// The Hann window of n points, which keeps a flicker between bins from leaking far.
+        /// </summary>
+        internal static double[] HannWindow(int n)
+        {
+            double[] hann = new double[n];
+            for (int i = 0; i < n; i++)
+                hann[i] = 0.5 - 0.5 * Math.Cos(2 * Math.PI * i / n);
+            return hann;
+        }
+
+        /// <summary>
+        /// Transforms a circular buffer of samples whose oldest sample is at next: oldest first,
+        /// the mean removed (a steady level leaves only bin 0 empty), windowed and scaled, into
+        /// re and im (the buffer's length, a power of two).
+        /// </summary>
+        internal static void Transform(double[] ring, int next, double[] hann, double scale, double[] re, double[] im)
+        {
+            int n = ring.Length;
+            double mean = 0;
+            for (int i = 0; i < n; i++)
+                mean += ring[i];
+            mean /= n;
+            for (int i = 0; i < n; i++)
+            {
+                re[i] = (ring[(next + i) % n] - mean) * hann[i] * scale;
+                im[i] = 0;
+            }
+            FFT(re, im);
+        }
+
+        // In-place iterative radix-2 FFT; the length is a power of two.
+        static void FFT(double[] re, double[] im)
         {
             int n = re.Length;
             for (int i = 1, j = 0; i < n; i++)
@@ -174,19 +189,23 @@ namespace Jallatia
             }
             for (int len = 2; len <= n; len <<= 1)
             {
-                int step = n / len;
+                double angle = -2 * Math.PI / len;
+                double wRe = Math.Cos(angle), wIm = Math.Sin(angle);
                 for (int i = 0; i < n; i += len)
                 {
+                    double cRe = 1, cIm = 0;
                     for (int k = 0; k < len / 2; k++)
                     {
-                        double wr = cosT[k * step], wi = sinT[k * step];
                         int a = i + k, b = a + len / 2;
-                        double tr = re[b] * wr - im[b] * wi;
-                        double ti = re[b] * wi + im[b] * wr;
-                        re[b] = re[a] - tr;
-                        im[b] = im[a] - ti;
-                        re[a] += tr;
-                        im[a] += ti;
+                        double tRe = re[b] * cRe - im[b] * cIm;
+                        double tIm = re[b] * cIm + im[b] * cRe;
+                        re[b] = re[a] - tRe;
+                        im[b] = im[a] - tIm;
+                        re[a] += tRe;
+                        im[a] += tIm;
+                        double nRe = cRe * wRe - cIm * wIm;
+                        cIm = cRe * wIm + cIm * wRe;
+                        cRe = nRe;
                     }
                 }
             }

@@ -89,11 +89,7 @@ namespace Jallatia
                 roleRow = new int[] { 0, 1, 2, 3 };
             }
 
-            hann = new double[window];
-            for (int i = 0; i < window; i++)
-            {
-                hann[i] = 0.5 - 0.5 * Math.Cos(2 * Math.PI * i / window);
-            }
+            hann = FlameAlgorithm.HannWindow(window);
             samples = new double[4][];
             fftBins = new double[4][];
             mainFFT = new short[4][];
@@ -275,20 +271,8 @@ namespace Jallatia
             double[] im = new double[windowSize];
             for (int ch = 0; ch < rows; ch++)
             {
-                double mean = 0;
-                for (int i = 0; i < windowSize; i++)
-                {
-                    mean += samples[ch][i];
-                }
-                mean /= windowSize;
                 double scale = gains[ch] > 0 ? (double)maxGain / gains[ch] : 1;
-                for (int i = 0; i < windowSize; i++)
-                {
-                    // Oldest sample first, DC removed, Hann window.
-                    re[i] = (samples[ch][(writeIndex + i) % windowSize] - mean) * hann[i] * scale;
-                    im[i] = 0;
-                }
-                FFT(re, im);
+                FlameAlgorithm.Transform(samples[ch], writeIndex, hann, scale, re, im);
                 // Magnitude per bin scaled by 1/N: a sine of amplitude A inside one bin reads
                 // A/4 through the Hann window, which keeps the frequency sum of a flame within the
                 // frequency-sum scope's 0 to 1200.
@@ -319,50 +303,6 @@ namespace Jallatia
         private static short ToShort(double value)
         {
             return (short)Math.Max(0, Math.Min(32767, value));
-        }
-
-        /// <summary>
-        /// In-place radix-2 FFT; the length is a power of two.
-        /// </summary>
-        private static void FFT(double[] re, double[] im)
-        {
-            int n = re.Length;
-            for (int i = 1, j = 0; i < n; i++)
-            {
-                int bit = n >> 1;
-                for (; (j & bit) != 0; bit >>= 1)
-                {
-                    j ^= bit;
-                }
-                j ^= bit;
-                if (i < j)
-                {
-                    double t = re[i]; re[i] = re[j]; re[j] = t;
-                    t = im[i]; im[i] = im[j]; im[j] = t;
-                }
-            }
-            for (int len = 2; len <= n; len <<= 1)
-            {
-                double angle = -2 * Math.PI / len;
-                double wRe = Math.Cos(angle), wIm = Math.Sin(angle);
-                for (int i = 0; i < n; i += len)
-                {
-                    double cRe = 1, cIm = 0;
-                    for (int k = 0; k < len / 2; k++)
-                    {
-                        int a = i + k, b = i + k + len / 2;
-                        double tRe = re[b] * cRe - im[b] * cIm;
-                        double tIm = re[b] * cIm + im[b] * cRe;
-                        re[b] = re[a] - tRe;
-                        im[b] = im[a] - tIm;
-                        re[a] += tRe;
-                        im[a] += tIm;
-                        double nRe = cRe * wRe - cIm * wIm;
-                        cIm = cRe * wIm + cIm * wRe;
-                        cRe = nRe;
-                    }
-                }
-            }
         }
     }
 }
