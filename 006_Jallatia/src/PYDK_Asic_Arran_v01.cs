@@ -1384,8 +1384,23 @@ namespace Jallatia
 		void readRegister(byte reg)
 			{
 			string reply = sendCommand(0x03, 0xFC, reg);
-			if (!reply.StartsWith("Ok")) return;
-			string[] values = reply.Substring(2).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+			if (reply.StartsWith("Ok")) storeRegister(reg, reply);
+			}
+
+		/// <summary>
+		/// The hex bytes after the "Ok" of a reply line.
+		/// </summary>
+		static string[] replyValues(string reply)
+			{
+			return reply.Substring(2).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+			}
+
+		/// <summary>
+		/// Copies the bytes of a register read's reply into the cached register.
+		/// </summary>
+		static void storeRegister(byte reg, string reply)
+			{
+			string[] values = replyValues(reply);
 			byte[] cache = cachedRegister(reg);
 			for (int i = 0; i < values.Length && i < cache.Length; i++) cache[i] = Convert.ToByte(values[i], 16);
 			}
@@ -1729,16 +1744,11 @@ namespace Jallatia
 						stopStream();
 						productString = exchange(new byte[] { 0x01, 0xFE });
 
-						string[] info = exchange(new byte[] { 0x02, 0xFD }).Substring(2).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+						string[] info = replyValues(exchange(new byte[] { 0x02, 0xFD }));
 						_boardType = Convert.ToByte(info[0], 16);
 						for (int i = 0; i < 7; i++) _boardIds[i] = Convert.ToByte(info[2 + i], 16);
 
-						for (byte reg = REG_CCP; reg <= REG_CONFIG; reg++)
-							{
-							string[] values = exchange(new byte[] { 0x03, 0xFC, reg }).Substring(2).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-							byte[] cache = cachedRegister(reg);
-							for (int i = 0; i < values.Length && i < cache.Length; i++) cache[i] = Convert.ToByte(values[i], 16);
-							}
+						for (byte reg = REG_CCP; reg <= REG_CONFIG; reg++) storeRegister(reg, exchange(new byte[] { 0x03, 0xFC, reg }));
 
 						isStreaming = true;
 						wasStreaming = false;
@@ -1768,6 +1778,16 @@ namespace Jallatia
 			{
 			serialPort.Write(command, 0, command.Length);
 			return serialPort.ReadLine();
+			}
+
+		/// <summary>
+		/// Drops what is left of an earlier stream and sends the start command.
+		/// </summary>
+		void startStream()
+			{
+			serialPort.DiscardInBuffer();
+			exchange(new byte[] { 0x05, 0xFA });
+			wasStreaming = true;
 			}
 
 		/// <summary>
@@ -1825,19 +1845,12 @@ namespace Jallatia
 					mytick = reloadTicks;
 					// The stream is restarted before the caller goes on, so that frames follow
 					// the command at once (a rate check right after a wake-up would see none).
-					if (isStreaming)
-						{
-						serialPort.DiscardInBuffer();
-						exchange(new byte[] { 0x05, 0xFA });
-						wasStreaming = true;
-						}
+					if (isStreaming) startStream();
 					_commandToSend = null;
 					}
 				else if (isStreaming && !wasStreaming)
 					{
-					serialPort.DiscardInBuffer();
-					exchange(new byte[] { 0x05, 0xFA });
-					wasStreaming = true;
+					startStream();
 					}
 				else if (!isStreaming && wasStreaming)
 					{
