@@ -170,12 +170,7 @@ namespace BoardSim
 
         static void Line(string s)
         {
-            byte[] b = Encoding.ASCII.GetBytes(s + "\n");
-            lock (myOut)
-            {
-                myOut.Write(b, 0, b.Length);
-                myOut.Flush();
-            }
+            Program.Line(myOut, s);
         }
 
         static void Frame(uint[] rows, byte kind)
@@ -190,8 +185,7 @@ namespace BoardSim
                 b[5 + 4 * i] = (byte)rows[i];
             }
             b[38] = 0xFF; b[39] = kind;
-            myOut.Write(b, 0, b.Length);
-            myOut.Flush();
+            Program.Send(myOut, b);
         }
 
         static Stopwatch clock = Stopwatch.StartNew();
@@ -199,6 +193,8 @@ namespace BoardSim
         static double lastCommand = 0;
         static Random noise = new Random();
         static double[] heat = new double[4];
+        // Flame share seen by each channel of the flame board.
+        static readonly double[] FlameWeight = { 0.2, 0.3, 1.0, 0.9 };
 
         /// <summary>
         /// Signal of channel c at time t (s), in counts at gain 1 and 1.2 TOhm.
@@ -237,8 +233,7 @@ namespace BoardSim
                     return -1200 * d * Math.Exp(-d * d / 2);
                 default:
                     if (t % 30 >= 20) return 0;
-                    double[] weight = { 0.2, 0.3, 1.0, 0.9 };
-                    return weight[c] * Program.Flame(t);
+                    return FlameWeight[c] * Program.Flame(t);
             }
         }
 

@@ -20,7 +20,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Text;
 using System.Threading;
 
 namespace BoardSim
@@ -108,12 +107,7 @@ namespace BoardSim
 
         static void Line(string s)
         {
-            byte[] b = Encoding.ASCII.GetBytes(s + "\n");
-            lock (myOut)
-            {
-                myOut.Write(b, 0, b.Length);
-                myOut.Flush();
-            }
+            Program.Line(myOut, s);
         }
 
         static void Stream(int rate)
@@ -123,12 +117,7 @@ namespace BoardSim
             long frame = 0;
             while (true)
             {
-                frame++;
-                long due = frame * 1000 / rate;
-                long wait = due - clock.ElapsedMilliseconds;
-                if (wait > 0) Thread.Sleep((int)wait);
-                else if (wait < -1000) frame = clock.ElapsedMilliseconds * rate / 1000;
-
+                Program.Pace(ref frame, rate, clock);
                 double flame = Program.Flame(clock.Elapsed.TotalSeconds);
                 lock (myOut)
                 {
@@ -147,8 +136,7 @@ namespace BoardSim
                     b[2 * n + 2] = 0xFF; b[2 * n + 3] = 0xFE;
                     try
                     {
-                        myOut.Write(b, 0, b.Length);
-                        myOut.Flush();
+                        Program.Send(myOut, b);
                     }
                     catch (IOException)
                     {

@@ -24,7 +24,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Text;
 using System.Threading;
 
 namespace BoardSim
@@ -119,16 +118,12 @@ namespace BoardSim
 
         static void Line(string s)
         {
-            Write(Encoding.ASCII.GetBytes(s + "\n"));
+            Program.Line(myOut, s);
         }
 
         static void Write(byte[] b)
         {
-            lock (myOut)
-            {
-                myOut.Write(b, 0, b.Length);
-                myOut.Flush();
-            }
+            Program.Send(myOut, b);
         }
 
         static void Stream(int rate)
@@ -138,12 +133,7 @@ namespace BoardSim
             ushort count = 0;
             while (true)
             {
-                frame++;
-                long due = frame * 1000 / rate;
-                long wait = due - clock.ElapsedMilliseconds;
-                if (wait > 0) Thread.Sleep((int)wait);
-                else if (wait < -1000) frame = clock.ElapsedMilliseconds * rate / 1000;
-
+                Program.Pace(ref frame, rate, clock);
                 bool asicOn = (status[0] & 1) != 0;
                 double flame = Program.Flame(clock.Elapsed.TotalSeconds);
                 lock (myOut)
@@ -167,8 +157,7 @@ namespace BoardSim
                     b[16] = 0xFF; b[17] = 0xFE;
                     try
                     {
-                        myOut.Write(b, 0, b.Length);
-                        myOut.Flush();
+                        Write(b);
                     }
                     catch (IOException)
                     {

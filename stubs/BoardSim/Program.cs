@@ -4,7 +4,10 @@
 //   BoardSim.exe plata [rate=Hz]                  the Plata board (PYDK_Asic_Plata_v01)
 //   BoardSim.exe arran [options]                  the ezPyro ASIC board (PYDK_Asic_Arran_v01)
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Text;
+using System.Threading;
 
 namespace BoardSim
 {
@@ -50,6 +53,37 @@ namespace BoardSim
             double strength = 0.7 + 0.3 * Math.Sin(2 * Math.PI * 0.2 * t);
             return 250 * strength * (Math.Sin(2 * Math.PI * 2.3 * t) + 0.6 * Math.Sin(2 * Math.PI * 4.1 * t + 1)
                 + 0.4 * Math.Sin(2 * Math.PI * 7.7 * t + 2));
+        }
+
+        /// <summary>
+        /// Writes bytes to the host whole: the command loop and the stream thread share the output.
+        /// </summary>
+        public static void Send(Stream output, byte[] b)
+        {
+            lock (output)
+            {
+                output.Write(b, 0, b.Length);
+                output.Flush();
+            }
+        }
+
+        /// <summary>Sends one LF-terminated line.</summary>
+        public static void Line(Stream output, string s)
+        {
+            Send(output, Encoding.ASCII.GetBytes(s + "\n"));
+        }
+
+        /// <summary>
+        /// Counts one more frame and sleeps until it is due at rate Hz on clock; after a stall of
+        /// over a second the frames missed are skipped.
+        /// </summary>
+        public static void Pace(ref long frame, int rate, Stopwatch clock)
+        {
+            frame++;
+            long due = frame * 1000 / rate;
+            long wait = due - clock.ElapsedMilliseconds;
+            if (wait > 0) Thread.Sleep((int)wait);
+            else if (wait < -1000) frame = clock.ElapsedMilliseconds * rate / 1000;
         }
 
         /// <summary>The value of option key=value in options, or the default.</summary>
