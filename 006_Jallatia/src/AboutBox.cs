@@ -22,8 +22,10 @@ namespace Jallatia
 			this.labelCompanyName.Text = brand.AssemblyCompanyName;
 			this.textBoxDescription.Text = brand.ConvertDescription(AssemblyDescription);
 			this.logoPictureBox.Image = brand.DefaultLogoImage;
-			if (brand.DefaultFormIcon != null)
-				this.Icon = brand.DefaultFormIcon;
+			// Each read of the brand's icon loads it from the resources anew.
+			System.Drawing.Icon icon = brand.DefaultFormIcon;
+			if (icon != null)
+				this.Icon = icon;
 			}
 
 		#region Assembly Attribute Accessors

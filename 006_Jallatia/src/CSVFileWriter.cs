@@ -71,11 +71,13 @@ namespace Jallatia
 					return;
 					}
 				int rows = data.GetLength(0);
+				// Every line of a frame carries the frame's time.
+				string ms = Math.Round(elapsed.TotalMilliseconds).ToString();
 				StringBuilder line = new StringBuilder();
 				for (int s = 0; s < data.GetLength(1); s++)
 					{
 					line.Length = 0;
-					line.Append(Math.Round(elapsed.TotalMilliseconds).ToString());
+					line.Append(ms);
 					for (int r = 0; r < rows; r++)
 						{
 						line.Append(mySeperator);

@@ -20,6 +20,7 @@ namespace Jallatia
 		private Queue<int> myCounts = new Queue<int>();
 		// Arrival time of the first frame, -1 before it.
 		private double myFirst = -1;
+		// Frames seen, counted only up to the two freq() needs, so a long run cannot overflow it.
 		private int myFrames = 0;
 
 		public FrameRateMonitor()
@@ -38,7 +39,8 @@ namespace Jallatia
 				double now = myClock.Elapsed.TotalSeconds;
 				if (myFirst < 0)
 					myFirst = now;
-				myFrames++;
+				if (myFrames < 2)
+					myFrames++;
 				myTimes.Enqueue(now);
 				myCounts.Enqueue(samples);
 				prune(now);
