@@ -52,6 +52,16 @@ namespace JallatiaLibrary
 			inEvent = new DataArrivedEvent(toShorts.inEvent);
 		}
 
+		/// <summary>
+		/// The host leaves inEvent on the Detector after a Close, so the RMS behind it is cut off
+		/// here; otherwise every view ever opened would go on computing it for each frame.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			toShorts.outEvent -= toRMS.inEvent;
+			base.OnFormClosed(e);
+		}
+
 		private void rmsUpdate(Array data, DateTime time)
 		{
 			object[,] input = (object[,])data;
