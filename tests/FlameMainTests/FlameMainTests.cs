@@ -2,12 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 
 using BoardTests;
 using Jallatia;
+using WindowTests;
+using static WindowTests.WindowDriver;
 
 namespace FlameMainTests
 {
@@ -82,34 +83,23 @@ namespace FlameMainTests
     {
         BoardStandIn myBoard;
         FlameMain myWindow;
-        System.Windows.Forms.Timer myAnswerer;
+        DialogAnswerer myAnswerer;
         // Answers each modal dialog the window opens, from inside that dialog's own loop. A
         // dialog it does not expect (an error box) is closed and noted, so the test fails
         // rather than waits.
         Func<Form, bool> answer;
-        List<Form> answered = new List<Form>();
         List<string> unexpected = new List<string>();
-
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
 
         void click(string menuItem)
         {
             Get<ToolStripMenuItem>(myWindow, menuItem).PerformClick();
         }
 
-        // Runs the window's timers and handlers, as its message loop would, until done.
-        static bool pumpUntil(Func<bool> done, int ms)
+        bool closeUnexpected(Form f)
         {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return done();
+            unexpected.Add(f.GetType().Name + ": " + f.Text);
+            f.Close();
+            return true;
         }
 
         PYDK_FLM_01 detector { get { return Get<PYDK_FLM_01>(myWindow, "myDetector"); } }
@@ -127,25 +117,8 @@ namespace FlameMainTests
             myBoard = BoardStandIn.OnFreeTtyUsb("flm");
             myWindow = new FlameMain();
             myWindow.Show();
-            answered.Clear();
             unexpected.Clear();
-            myAnswerer = new System.Windows.Forms.Timer();
-            myAnswerer.Interval = 50;
-            myAnswerer.Tick += delegate
-            {
-                foreach (Form f in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
-                {
-                    if (f == myWindow || !f.TopLevel || !f.Visible || answered.Contains(f))
-                        continue;
-                    answered.Add(f);
-                    if (!answer(f))
-                    {
-                        unexpected.Add(f.GetType().Name + ": " + f.Text);
-                        f.Close();
-                    }
-                }
-            };
-            myAnswerer.Start();
+            myAnswerer = new DialogAnswerer(myWindow, f => answer(f) || closeUnexpected(f));
             answer = delegate (Form f)
             {
                 if (!(f is ComportSelectorDialog)) return false;
@@ -154,7 +127,7 @@ namespace FlameMainTests
                 return true;
             };
             click("connectToolStripMenuItem");
-            Assert.IsTrue(pumpUntil(() => text("labelCh00") != "Ch 0 : --", 3000), "live values");
+            Assert.IsTrue(PumpUntil(() => text("labelCh00") != "Ch 0 : --", 3000), "live values");
         }
 
         [TearDown]
@@ -202,7 +175,7 @@ namespace FlameMainTests
             ComboBox gain2 = Get<ComboBox>(myWindow, "set_gain2");
             channels.Text = "3";
             Assert.AreEqual(3, detector.noChannels);
-            Assert.IsTrue(pumpUntil(() => text("labelCh03") == "Ch 3 : 0", 2000), "three channels streamed");
+            Assert.IsTrue(PumpUntil(() => text("labelCh03") == "Ch 3 : 0", 2000), "three channels streamed");
 
             gain2.Text = "8";
             detector.getSettings();
@@ -230,13 +203,13 @@ namespace FlameMainTests
         {
             enableAlgorithm();
             PictureBox flame = Get<PictureBox>(myWindow, "pictureflame");
-            Assert.IsTrue(pumpUntil(() => flame.Visible, 3000), "Flame Detected");
+            Assert.IsTrue(PumpUntil(() => flame.Visible, 3000), "Flame Detected");
             Assert.Greater(Convert.ToInt32(text("lblFFTBW1")), Convert.ToInt32(text("lblT1")));
 
             Get<TrackBar>(myWindow, "trkbFFTMax").Value = 5000;
             Get<ComboBox>(myWindow, "combo_Th1").SelectedIndex = 10;
             Assert.AreEqual("1000", text("lblT1"));
-            Assert.IsTrue(pumpUntil(() => !flame.Visible, 2000), "no flame above the new threshold");
+            Assert.IsTrue(PumpUntil(() => !flame.Visible, 2000), "no flame above the new threshold");
         }
 
         [Test]
@@ -244,13 +217,13 @@ namespace FlameMainTests
         {
             enableAlgorithm();
             PictureBox flame = Get<PictureBox>(myWindow, "pictureflame");
-            Assert.IsTrue(pumpUntil(() => flame.Visible, 3000), "Flame Detected");
+            Assert.IsTrue(PumpUntil(() => flame.Visible, 3000), "Flame Detected");
             click("connectToolStripMenuItem");
-            Assert.IsTrue(pumpUntil(() => !myWindow.FlameAlgorithmEnabled && !flame.Visible, 1500), "off with the link");
+            Assert.IsTrue(PumpUntil(() => !myWindow.FlameAlgorithmEnabled && !flame.Visible, 1500), "off with the link");
             // A hold count left from before the disconnect may show the picture for half a
             // second; a fed old algorithm would keep it up.
             click("connectToolStripMenuItem");
-            pumpUntil(() => false, 1500);
+            PumpUntil(() => false, 1500);
             Assert.IsFalse(flame.Visible, "the old algorithm is not fed after the reconnect");
         }
 
@@ -265,7 +238,7 @@ namespace FlameMainTests
 
             Get<RadioButton>(myWindow, "radio2FFT").Checked = true;
             Assert.IsTrue(view.Visible);
-            Assert.IsTrue(pumpUntil(() => view.dataRef.count == 128, 1000), "the view shows the algorithm's spectrum");
+            Assert.IsTrue(PumpUntil(() => view.dataRef.count == 128, 1000), "the view shows the algorithm's spectrum");
         }
 
         [Test]
@@ -275,7 +248,7 @@ namespace FlameMainTests
             Get<RadioButton>(myWindow, "radio3Mag").Checked = true;
             OscilloscopeWindow scope = Get<OscilloscopeWindow>(myWindow, "myOsc1");
             Assert.AreEqual(50, scope.propertiesForm.yMax);
-            Assert.IsTrue(pumpUntil(() => scope.dataRef.count > 100 && scope.dataRef.latest(1)[0] > 0, 3000));
+            Assert.IsTrue(PumpUntil(() => scope.dataRef.count > 100 && scope.dataRef.latest(1)[0] > 0, 3000));
         }
 
         // Starts a capture through File > Save to CSV, filling the capture dialog and the file
@@ -326,7 +299,7 @@ namespace FlameMainTests
         {
             string file = saveToCSV(false, 50);
             CSVFileWriter writer = Get<CSVFileWriter>(myWindow, "aCSVwriter");
-            Assert.IsTrue(pumpUntil(() => !writer.isCapturing, 3000));
+            Assert.IsTrue(PumpUntil(() => !writer.isCapturing, 3000));
             Assert.AreEqual(50, rows(file));
             Assert.AreEqual("Time,Channel 0,Channel 1,Channel 2,Channel 3", File.ReadAllLines(file)[0]);
             File.Delete(file);
@@ -337,7 +310,7 @@ namespace FlameMainTests
         {
             string file = saveToCSV(true, 500);
             CSVFileWriter writer = Get<CSVFileWriter>(myWindow, "aCSVwriter");
-            Assert.IsTrue(pumpUntil(() => !writer.isCapturing, 3000));
+            Assert.IsTrue(PumpUntil(() => !writer.isCapturing, 3000));
             // 200 frames/s for half a second.
             Assert.That(rows(file), Is.InRange(70, 130));
             File.Delete(file);
@@ -348,14 +321,14 @@ namespace FlameMainTests
         {
             string file = saveToCSV(false, 0);
             CSVFileWriter writer = Get<CSVFileWriter>(myWindow, "aCSVwriter");
-            pumpUntil(() => false, 700);
+            PumpUntil(() => false, 700);
             Assert.IsTrue(writer.isCapturing);
             click("saveToCSVToolStripMenuItem");
             Assert.IsFalse(writer.isCapturing);
             Assert.AreEqual("Save to CSV", text("saveToCSVToolStripMenuItem"));
             int n = rows(file);
             Assert.Greater(n, 100);
-            pumpUntil(() => false, 200);
+            PumpUntil(() => false, 200);
             Assert.AreEqual(n, rows(file), "nothing written after Stop");
             File.Delete(file);
         }
@@ -375,7 +348,7 @@ namespace FlameMainTests
             string caption = null;
             answer = delegate (Form f) { caption = f.Text; f.Close(); return true; };
             myBoard.Stop();
-            Assert.IsTrue(pumpUntil(() => caption != null, 5000), "message shown");
+            Assert.IsTrue(PumpUntil(() => caption != null, 5000), "message shown");
             Assert.AreEqual("Demo Kit Disconnected", caption);
             Assert.AreEqual("Connect", text("connectToolStripMenuItem"));
             Assert.AreEqual("Ch 0 : --", text("labelCh00"));

@@ -7,6 +7,7 @@ using NUnit.Framework;
 
 using Jallatia;
 using JallatiaLibrary;
+using static WindowTests.WindowDriver;
 
 namespace GasTests
 	{
@@ -63,11 +64,6 @@ namespace GasTests
 	[TestFixture]
 	public class CalibrationDialogTests
 		{
-		internal static T Get<T>(object o, string name)
-			{
-			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-			}
-
 		internal static void Call(object o, string name)
 			{
 			o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });

@@ -1,12 +1,12 @@
 using System;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 
 using BoardTests;
 using Jallatia;
 using JallatiaLibrary;
+using static WindowTests.WindowDriver;
 
 namespace GasTests
 	{
@@ -20,11 +20,6 @@ namespace GasTests
 		BoardStandIn myBoard;
 		ezPyroGasDemo myDemo;
 
-		static T Get<T>(object o, string name)
-			{
-			return CalibrationDialogTests.Get<T>(o, name);
-			}
-
 		static void Call(object o, string name)
 			{
 			CalibrationDialogTests.Call(o, name);
@@ -33,12 +28,7 @@ namespace GasTests
 		// Runs the window's timers and event handlers for a while, as its message loop would.
 		static void pump(int ms)
 			{
-			DateTime end = DateTime.Now.AddMilliseconds(ms);
-			while (DateTime.Now < end)
-				{
-				Application.DoEvents();
-				Thread.Sleep(10);
-				}
+			PumpUntil(() => false, ms);
 			}
 
 		ToolStripItem portItem()

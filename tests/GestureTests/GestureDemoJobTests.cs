@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using BoardTests;
 using GestureDemo;
 using NUnit.Framework;
+using WindowTests;
+using static WindowTests.WindowDriver;
 
 namespace Jallatia.Tests
 {
@@ -270,31 +272,26 @@ namespace Jallatia.Tests
         private static int AnswerDialogs(Action action, string csvFile)
         {
             int messages = 0;
-            Timer answer = new Timer();
-            answer.Interval = 50;
-            answer.Tick += delegate
+            using (new DialogAnswerer(null, delegate (Form form)
             {
-                foreach (Form form in Application.OpenForms)
+                if (form is CSVDialogueFile)
                 {
-                    if (form is CSVDialogueFile && form.Visible)
-                    {
-                        Get<TextBox>(form, "textBoxFile").Text = csvFile;
-                        Get<Button>(form, "buttonOK").PerformClick();
-                        return;
-                    }
-                    if (form.GetType().FullName.Contains("MessageBox") && form.Visible)
-                    {
-                        messages++;
-                        form.Close();
-                        return;
-                    }
+                    Get<TextBox>(form, "textBoxFile").Text = csvFile;
+                    Get<Button>(form, "buttonOK").PerformClick();
+                    return true;
                 }
-            };
-            answer.Start();
-            action();
-            Pump(100);
-            answer.Stop();
-            answer.Dispose();
+                if (form.GetType().FullName.Contains("MessageBox"))
+                {
+                    messages++;
+                    form.Close();
+                    return true;
+                }
+                return false;
+            }))
+            {
+                action();
+                Pump(100);
+            }
             return messages;
         }
 
@@ -302,11 +299,6 @@ namespace Jallatia.Tests
         {
             typeof(main_Pegasus).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(demo, new object[] { demo, e ?? EventArgs.Empty });
-        }
-
-        private static T Get<T>(object owner, string field)
-        {
-            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
         }
 
         /// <summary>Runs the message loop until the condition holds or the time is up.</summary>

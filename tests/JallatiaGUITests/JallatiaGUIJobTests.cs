@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using NUnit.Framework;
@@ -11,6 +10,8 @@ using NUnit.Framework;
 using Arranlib;
 using BoardTests;
 using Jallatia;
+using WindowTests;
+using static WindowTests.WindowDriver;
 
 namespace JallatiaGUITests
 {
@@ -23,18 +24,11 @@ namespace JallatiaGUITests
     {
         BoardStandIn myBoard;
         JallatiaGUI myWindow;
-        System.Windows.Forms.Timer myAnswerer;
+        DialogAnswerer myAnswerer;
         // Answers each dialog the window opens, from inside that dialog's own loop; message
         // boxes are closed and their texts kept.
         Func<Form, bool> answer;
-        List<Form> answered = new List<Form>();
         List<string> messages = new List<string>();
-
-        static T Get<T>(object o, string name)
-        {
-            FieldInfo f = (o as Type ?? o.GetType()).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
-            return (T)f.GetValue(o is Type ? null : o);
-        }
 
         T get<T>(string name) { return Get<T>(myWindow, name); }
         string text(string name) { return get<Control>(name).Text; }
@@ -48,19 +42,17 @@ namespace JallatiaGUITests
             typeof(JallatiaGUI).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(myWindow, new object[] { null, e });
         }
 
-        // Runs the window's timers and handlers, as its message loop would, until done.
-        static bool pumpUntil(Func<bool> done, int ms)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return done();
-        }
-
         bool said(string part) { return messages.Any(m => m.Contains(part)); }
+
+        // A message box is closed and its text kept; any other dialog is left to answer.
+        bool closeMessageBox(Form f)
+        {
+            FieldInfo box = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (box == null) return false;
+            messages.Add((string)box.GetValue(f));
+            f.Close();
+            return true;
+        }
 
         [SetUp]
         public void Connect()
@@ -68,30 +60,8 @@ namespace JallatiaGUITests
             myBoard = BoardStandIn.OnFreeTtyUsb("arran", "flame");
             myWindow = new JallatiaGUI();
             myWindow.Show();
-            answered.Clear();
             messages.Clear();
-            myAnswerer = new System.Windows.Forms.Timer();
-            myAnswerer.Interval = 50;
-            myAnswerer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f == myWindow || !f.TopLevel || !f.Visible || answered.Contains(f)) continue;
-                    // Marked first: an answer may open a message box and run this again inside it.
-                    answered.Add(f);
-                    FieldInfo box = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (box != null)
-                    {
-                        messages.Add((string)box.GetValue(f));
-                        f.Close();
-                    }
-                    else if (!answer(f))
-                    {
-                        answered.Remove(f);
-                    }
-                }
-            };
-            myAnswerer.Start();
+            myAnswerer = new DialogAnswerer(myWindow, f => closeMessageBox(f) || answer(f));
             answer = delegate (Form f)
             {
                 if (!(f is ComportSelectorDialog)) return false;
@@ -100,7 +70,7 @@ namespace JallatiaGUITests
                 return true;
             };
             click("connectToolStripMenuItem");
-            Assert.IsTrue(pumpUntil(() => text("msch3") != "Ch 4 : --", 5000), "live values");
+            Assert.IsTrue(PumpUntil(() => text("msch3") != "Ch 4 : --", 5000), "live values");
         }
 
         [TearDown]
@@ -121,7 +91,7 @@ namespace JallatiaGUITests
             Assert.AreEqual("64", text("set_gain4"));
             Assert.AreEqual("Ch3: CWL = 4.48 um, BW = 620 nm", text("labelOsc2"));
             Assert.AreEqual(0, detector.reg_AFE[1] & 0x80, "normal power");
-            Assert.IsTrue(pumpUntil(() => get<OscilloscopeWindow>("Osc3").dataRef.count > 100, 2000), "raw scope fed");
+            Assert.IsTrue(PumpUntil(() => get<OscilloscopeWindow>("Osc3").dataRef.count > 100, 2000), "raw scope fed");
 
             click("settingsToolStripMenuItem");
             Assert.IsTrue(get<Panel>("panel_settings").Visible);
@@ -165,7 +135,7 @@ namespace JallatiaGUITests
             call("SamplePeriodChanged", mouse);
             Assert.AreEqual(4, detector.SamplingPeriod);
             StringAssert.Contains("0.244 Hz/Bin", text("FFTBinWidthLabel"));
-            Assert.IsTrue(pumpUntil(() => Convert.ToDouble(get<FrameRateMonitor>("frm").freq()) < 300, 3000), "about 250 frames/s");
+            Assert.IsTrue(PumpUntil(() => Convert.ToDouble(get<FrameRateMonitor>("frm").freq()) < 300, 3000), "about 250 frames/s");
         }
 
         [Test]
@@ -175,7 +145,7 @@ namespace JallatiaGUITests
             power.PerformClick();
             Assert.AreEqual("Normal Power", power.Text);
             Assert.AreEqual(0x80, detector._reg_AFE[4] & 0x80);
-            Assert.IsTrue(pumpUntil(() => Convert.ToDouble(get<FrameRateMonitor>("frm").freq()) < 200, 3000), "1000 / 6 frames/s");
+            Assert.IsTrue(PumpUntil(() => Convert.ToDouble(get<FrameRateMonitor>("frm").freq()) < 200, 3000), "1000 / 6 frames/s");
 
             power.PerformClick();
             Assert.AreEqual("Low Power", power.Text);
@@ -187,16 +157,16 @@ namespace JallatiaGUITests
         {
             get<Button>("GoToSleepButton").PerformClick();
             Assert.IsTrue(detector.detectorSleeping);
-            Assert.IsTrue(pumpUntil(() => get<Label>("SleepLabel_osc3").Visible, 1000), "sleep overlay");
+            Assert.IsTrue(PumpUntil(() => get<Label>("SleepLabel_osc3").Visible, 1000), "sleep overlay");
             Assert.IsFalse(get<Button>("PowerButton").Enabled);
             // No frames come while asleep; the link check must not take that for a lost link.
-            pumpUntil(() => false, 2500);
+            PumpUntil(() => false, 2500);
             Assert.IsTrue(get<Label>("SleepLabel_osc0").Visible, "still asleep and connected");
 
             get<Button>("WakeUpButton").PerformClick();
             CyclicBufferShort scope = get<OscilloscopeWindow>("Osc0").dataRef;
             scope.clear();
-            Assert.IsTrue(pumpUntil(() => !get<Label>("SleepLabel_osc0").Visible && scope.count > 100, 2000), "frames again");
+            Assert.IsTrue(PumpUntil(() => !get<Label>("SleepLabel_osc0").Visible && scope.count > 100, 2000), "frames again");
             Assert.AreEqual("Disconnect", get<ToolStripMenuItem>("connectToolStripMenuItem").Text);
         }
 
@@ -211,7 +181,7 @@ namespace JallatiaGUITests
                 // Run after this answer returns, so the message box Apply opens gets answered.
                 f.BeginInvoke((MethodInvoker)delegate
                 {
-                    scopeFed = pumpUntil(() => dlg.Osc1.dataRef.count > 100, 2000);
+                    scopeFed = PumpUntil(() => dlg.Osc1.dataRef.count > 100, 2000);
                     uht.Value = 100;
                     Get<Button>(f, "buttonApply").PerformClick();
                     refused = uht.Value == 255;
@@ -236,7 +206,7 @@ namespace JallatiaGUITests
             get<RadioButton>("radio2FFT").PerformClick();
             Assert.IsTrue(get<Chart>("FFT_Chart0").Visible);
             Series spectrum = get<Series>("FFT_3");
-            Assert.IsTrue(pumpUntil(() => spectrum.Points.Count() == 30, 3000), "bins to 30 Hz");
+            Assert.IsTrue(PumpUntil(() => spectrum.Points.Count() == 30, 3000), "bins to 30 Hz");
             Assert.AreEqual(6, get<Series>("seriesRaw").Points.Count(), "Human, Reject (two each), Flame 1, Flame 2");
 
             get<TextBox>("LowFreqInput").Text = "3";
@@ -245,7 +215,7 @@ namespace JallatiaGUITests
             Assert.AreEqual("2.930", text("LowFreqBinUsed"));
             Assert.AreEqual("7.813", text("HighFreqBinUsed"));
             Assert.AreEqual(8, algorithm.HighFreqRange);
-            Assert.IsTrue(pumpUntil(() => spectrum.Points.ElementAt(4).Color == System.Drawing.Color.Red && spectrum.Points.ElementAt(8).Color == System.Drawing.Color.Black, 2000));
+            Assert.IsTrue(PumpUntil(() => spectrum.Points.ElementAt(4).Color == System.Drawing.Color.Red && spectrum.Points.ElementAt(8).Color == System.Drawing.Color.Black, 2000));
 
             get<TextBox>("HighFreqInput").Text = "40";
             call("ApplyFreqSum_Click", EventArgs.Empty);
@@ -266,11 +236,11 @@ namespace JallatiaGUITests
             Assert.AreEqual("1.5", text("Human_ThresholdRatio"));
 
             // The stand-in's flame is strongest on Flame 1 and weak on Human.
-            Assert.IsTrue(pumpUntil(() => flame.Visible, 4000), "Flame 1 above Human * 1.5");
+            Assert.IsTrue(PumpUntil(() => flame.Visible, 4000), "Flame 1 above Human * 1.5");
             get<TextBox>("HumanSigMultiplier").Text = "4";
             get<TextBox>("Human_ThresholdRatio").Text = "9";
             call("ApplySignalMultipliers_Click", EventArgs.Empty);
-            Assert.IsTrue(pumpUntil(() => !flame.Visible, 3000), "Flame 1 below Human * 4 * 9");
+            Assert.IsTrue(PumpUntil(() => !flame.Visible, 3000), "Flame 1 below Human * 4 * 9");
         }
 
         [Test]
@@ -286,15 +256,15 @@ namespace JallatiaGUITests
                 return true;
             };
             click("saveToCSVToolStripMenuItem");
-            Assert.IsTrue(pumpUntil(() => get<ToolStripStatusLabel>("writeStatus").Visible, 1000));
-            pumpUntil(() => false, 500);
+            Assert.IsTrue(PumpUntil(() => get<ToolStripStatusLabel>("writeStatus").Visible, 1000));
+            PumpUntil(() => false, 500);
             click("saveToCSVToolStripMenuItem");
             Assert.AreEqual("Save to CSV", get<ToolStripMenuItem>("saveToCSVToolStripMenuItem").Text);
             string[] files = Directory.GetFiles(dir);
             Assert.IsNotEmpty(files);
             long written = files.Sum(f => new FileInfo(f).Length);
             Assert.Greater(written, 1000);
-            pumpUntil(() => false, 300);
+            PumpUntil(() => false, 300);
             Assert.AreEqual(written, Directory.GetFiles(dir).Sum(f => new FileInfo(f).Length), "nothing after Stop");
             Directory.Delete(dir, true);
         }
@@ -322,9 +292,9 @@ namespace JallatiaGUITests
         public void LostLinkShowsTheDisconnectMessage()
         {
             myBoard.Stop();
-            Assert.IsTrue(pumpUntil(() => said("The Demo Kit was disconnected."), 5000));
+            Assert.IsTrue(PumpUntil(() => said("The Demo Kit was disconnected."), 5000));
             Assert.AreEqual("Connect", get<ToolStripMenuItem>("connectToolStripMenuItem").Text);
-            Assert.IsTrue(pumpUntil(() => text("msch0") == "Ch 1 : --", 2000), "controls off");
+            Assert.IsTrue(PumpUntil(() => text("msch0") == "Ch 1 : --", 2000), "controls off");
         }
     }
 }
