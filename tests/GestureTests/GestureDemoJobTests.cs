@@ -242,9 +242,7 @@ namespace Jallatia.Tests
             board.Stop();
             Assert.AreEqual(1, AnswerDialogs(() => WaitFor(() => !Get<ToolStripMenuItem>(demo, "disconnectMenu").Available, 5000), null), "Connection to sensor lost.");
             Assert.AreEqual("No Connection", Get<ToolStripStatusLabel>(demo, "label_status").Text);
-            // The host offers Connect again when its Device menu opens.
-            typeof(MainForm).GetMethod("deviceToolStripMenuItem_DropDownOpening", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(host, new object[] { host, EventArgs.Empty });
+            // The lost link is reported through ConnectionChanged, so the host offers Connect again.
             Assert.IsTrue(Get<ToolStripMenuItem>(host, "connectToolStripMenuItem").Enabled);
 
             board = new BoardStandIn("arran", "gesture");

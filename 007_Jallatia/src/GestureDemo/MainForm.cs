@@ -40,16 +40,5 @@ namespace GestureDemo
             // offered only while disconnected.
             connectToolStripMenuItem.Enabled = !connected;
         }
-
-        private void deviceToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
-        {
-            // A lost link is not reported through ConnectionChanged; the control then hides its
-            // merged Disconnect item, which makes Connect available again.
-            foreach (ToolStripItem item in deviceToolStripMenuItem.DropDownItems)
-            {
-                if (item.Text == "Disconnect" && !item.Available)
-                    connectToolStripMenuItem.Enabled = true;
-            }
-        }
     }
 }

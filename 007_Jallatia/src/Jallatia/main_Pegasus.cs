@@ -773,6 +773,7 @@ namespace Jallatia
                             Detector.stopCapture();
                             delLinking();
                             clearSettings();
+                            Connected = false;
                             MessageBox.Show("Connection to sensor lost.", "Error");
                         }
                         panelFreq.Visible = false;
