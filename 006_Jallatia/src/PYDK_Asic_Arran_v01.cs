@@ -1331,9 +1331,20 @@ namespace Jallatia
 			SendCommand(0x0E);
 			}
 
+		// Data frames delivered so far, counted on the capture thread.
+		volatile int dataFrames = 0;
+
+		/// <summary>
+		/// Wakes the ASIC and returns once three data frames have reached the listeners again (at
+		/// most a second), so that a frame-rate check run right after waking (JallatiaGUI asks for
+		/// two a second) sees the stream back.
+		/// </summary>
 		public void ArranWakeUp()
 			{
+			int seen = dataFrames;
 			SendCommand(0x0F);
+			DateTime giveUp = DateTime.Now.AddSeconds(1);
+			while (dataFrames - seen < 3 && isAlive() && DateTime.Now < giveUp) Thread.Sleep(1);
 			}
 
 		/// <summary>
@@ -1900,6 +1911,7 @@ namespace Jallatia
 			short period = SamplingPeriod;
 			for (int i = 0; i < 4; i++) _channelData[i] = myData[i, 0] / period - 16384;
 			if (newFrameEvent_out != null) newFrameEvent_out(myData, DateTime.Now);
+			dataFrames++;
 			}
 
 		private void timer1_Tick(object source, ElapsedEventArgs e)
