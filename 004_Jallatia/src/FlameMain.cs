@@ -367,7 +367,9 @@ namespace Jallatia
                     label_status.Text = "Connected on " + myDetector.comPort;
                     amActive = true;
                     timer1.Enabled = true;
-                    timer_FlameAlgo.Enabled = true;
+                    // The algorithm timer runs only with the algorithm, which a connect leaves
+                    // disabled; EnableAlgo starts it.
+                    timer_FlameAlgo.Enabled = FlameAlgorithmEnabled;
                     timerConnection.Enabled = true;
                     clearScopes();
                     EnableControl();
@@ -766,6 +768,7 @@ namespace Jallatia
                         panel_osc1.Visible = true;
                         panel_osc2.Location = new Point(577, 458);
                         panel_osc2.Visible = true;
+                        panel_osc3.Visible = false;
 
                         panel_osc0.Height = 204;
                         myOsc0.Height = panel_osc0.Height - 4;
@@ -1242,6 +1245,9 @@ namespace Jallatia
             groupBox_Gain.Enabled = false;
             groupBox_LiveData.Enabled = false;
             groupBox_KitType.Enabled = false;
+            // The FFT and 10 Hz views need the algorithm, which is off until enabled again.
+            radio2FFT.Enabled = false;
+            radio3Mag.Enabled = false;
 
             labelCh00.Text = "Ch 0 : --";
             labelCh01.Text = "Ch 1 : --";

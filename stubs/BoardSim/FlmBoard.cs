@@ -29,6 +29,10 @@ namespace BoardSim
         const string Product = "Jallatia PYDK_FLM_01 Flame Kit (board stand-in)";
         // The sensor is sampled at 1 kHz and decimated to the frame rate.
         const int SensorRate = 1000;
+        // The flame's strength on this kit: at gain 1 its 10 Hz response stays inside FlameMain's
+        // -1..50 view on every channel (at most about 47), and the near-infrared channel still
+        // passes the default threshold of 6 for most of the flame's slow wander.
+        const double Strength = 0.22;
         // Flame share seen by each channel of the 4-channel and the 3-channel kit.
         static readonly double[] Weight4 = { 1.0, 0.3, 0.9, 0.1 };
         static readonly double[] Weight3 = { 0.2, 1.0, 0.4, 0.0 };
@@ -128,7 +132,7 @@ namespace BoardSim
                     b[0] = 0xFF; b[1] = 0xFF;
                     for (int c = 0; c < n; c++)
                     {
-                        double v = gain[c] * (weight[c] * flame + 8 * (noise.NextDouble() - 0.5));
+                        double v = gain[c] * (weight[c] * Strength * flame + 8 * (noise.NextDouble() - 0.5));
                         short s = (short)Math.Max(short.MinValue, Math.Min(short.MaxValue, Math.Round(v)));
                         b[2 + 2 * c] = (byte)(s >> 8);
                         b[3 + 2 * c] = (byte)s;

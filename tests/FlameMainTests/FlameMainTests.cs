@@ -175,6 +175,7 @@ namespace FlameMainTests
             ComboBox gain2 = Get<ComboBox>(myWindow, "set_gain2");
             channels.Text = "3";
             Assert.AreEqual(3, detector.noChannels);
+            Assert.IsFalse(Get<Panel>(myWindow, "panel_osc3").Visible, "no fourth scope over the third");
             Assert.IsTrue(PumpUntil(() => text("labelCh03") == "Ch 3 : 0", 2000), "three channels streamed");
 
             gain2.Text = "8";
@@ -203,8 +204,7 @@ namespace FlameMainTests
         {
             enableAlgorithm();
             PictureBox flame = Get<PictureBox>(myWindow, "pictureflame");
-            Assert.IsTrue(PumpUntil(() => flame.Visible, 3000), "Flame Detected");
-            Assert.Greater(Convert.ToInt32(text("lblFFTBW1")), Convert.ToInt32(text("lblT1")));
+            Assert.IsTrue(PumpUntil(() => flame.Visible && Convert.ToInt32(text("lblFFTBW1")) > Convert.ToInt32(text("lblT1")), 3000), "Flame Detected");
 
             Get<TrackBar>(myWindow, "trkbFFTMax").Value = 5000;
             Get<ComboBox>(myWindow, "combo_Th1").SelectedIndex = 10;
@@ -225,6 +225,10 @@ namespace FlameMainTests
             click("connectToolStripMenuItem");
             PumpUntil(() => false, 1500);
             Assert.IsFalse(flame.Visible, "the old algorithm is not fed after the reconnect");
+            Assert.AreEqual("0", text("lblFFTBW1"), "no values from the disabled algorithm");
+            Assert.IsFalse(Get<RadioButton>(myWindow, "radio2FFT").Enabled || Get<RadioButton>(myWindow, "radio3Mag").Enabled, "no FFT or 10 Hz view");
+            enableAlgorithm();
+            Assert.IsTrue(PumpUntil(() => flame.Visible, 3000), "enabled again");
         }
 
         [Test]
@@ -249,6 +253,9 @@ namespace FlameMainTests
             OscilloscopeWindow scope = Get<OscilloscopeWindow>(myWindow, "myOsc1");
             Assert.AreEqual(50, scope.propertiesForm.yMax);
             Assert.IsTrue(PumpUntil(() => scope.dataRef.count > 100 && scope.dataRef.latest(1)[0] > 0, 3000));
+            // The stand-in's flame is drawn inside the -1..50 scale on every channel.
+            for (int c = 0; c < 4; c++)
+                Assert.That(Get<OscilloscopeWindow>(myWindow, "myOsc" + c).dataRef.latest(1)[0], Is.InRange(-1, 50), "channel " + c);
         }
 
         // Starts a capture through File > Save to CSV, filling the capture dialog and the file
