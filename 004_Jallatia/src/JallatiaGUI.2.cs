@@ -430,6 +430,9 @@ namespace Jallatia
             groupBox_LiveData.Enabled = false;
             groupBox_KitType.Enabled = false;
 
+            SleepWakeUpBox.Enabled = false;
+            PowerModeBox.Enabled = false;
+
             msch0.Text = "Ch 1 : --";
             msch1.Text = "Ch 2 : --";
             msch2.Text = "Ch 3 : --";
@@ -574,8 +577,9 @@ namespace Jallatia
         private void DisableAlgo()
         {
             // Stop the timer first so no algorithm tick runs while the controls are being torn
-            // down.
+            // down. The stopped timer no longer hides the flame picture, so it is hidden here.
             timer_FlameAlgo.Enabled = false;
+            pictureflame.Visible = false;
             chart1.Enabled = true;
 
             // Index 1 makes the FlameAlgorithmEnabled getter return false.

@@ -102,6 +102,7 @@ namespace JallatiaGUITests
             Assert.AreEqual("Connect", get<ToolStripMenuItem>("connectToolStripMenuItem").Text);
             Assert.AreEqual("No Connection", text("labelStatus"));
             Assert.IsFalse(detector.isAlive());
+            Assert.IsTrue(PumpUntil(() => !get<GroupBox>("PowerModeBox").Enabled && !get<GroupBox>("SleepWakeUpBox").Enabled, 1000), "power and sleep off");
         }
 
         [Test]
@@ -237,6 +238,10 @@ namespace JallatiaGUITests
 
             // The stand-in's flame is strongest on Flame 1 and weak on Human.
             Assert.IsTrue(PumpUntil(() => flame.Visible, 4000), "Flame 1 above Human * 1.5");
+            get<ComboBox>("comboEnableAlgo").SelectedIndex = 1;
+            Assert.IsFalse(flame.Visible, "algorithm disabled");
+            get<ComboBox>("comboEnableAlgo").SelectedIndex = 0;
+            Assert.IsTrue(PumpUntil(() => flame.Visible, 4000), "enabled again");
             get<TextBox>("HumanSigMultiplier").Text = "4";
             get<TextBox>("Human_ThresholdRatio").Text = "9";
             call("ApplySignalMultipliers_Click", EventArgs.Empty);
