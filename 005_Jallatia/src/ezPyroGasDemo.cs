@@ -48,7 +48,7 @@ namespace Jallatia
 
         public byte NumChannels;
         /// <summary>
-        /// These defaults must match the SetEmitterTimings(50, 50) call sent on connect.
+        /// The emitter timings the program holds; each connect sends them to the board.
         /// </summary>
         byte EmitterONSetting = 50;
         byte EmitterOFFSetting = 50;
@@ -606,10 +606,9 @@ namespace Jallatia
 
                                 Detector.SelectedDevice = 0;
 
-                                // These values must match the EmitterONSetting and
-                                // EmitterOFFSetting defaults of 50, so the text boxes show what
-                                // the hardware runs.
-                                Detector.SetEmitterTimings(50, 50);
+                                // The held EmitterONSetting and EmitterOFFSetting are sent, so
+                                // the text boxes show what the hardware runs.
+                                Detector.SetEmitterTimings(EmitterONSetting, EmitterOFFSetting);
                                 Detector.SetEmitterState(2);
    
                                 Detector.SetChannelActiveState(0, true);

@@ -44,6 +44,11 @@ namespace GasTests
 			myBoard = BoardStandIn.OnFreeTtyUsb("arran", "gas");
 			myDemo = new ezPyroGasDemo();
 			myDemo.Show();
+			connect();
+			}
+
+		void connect()
+			{
 			ToolStripItem item = portItem();
 			Assert.IsNotNull(item, "the scan lists the stand-in");
 			StringAssert.Contains(": Sensor ", item.Text);
@@ -151,6 +156,14 @@ namespace GasTests
 			Call(myDemo, "downloadTimingsClick");
 			pump(1500);
 			// Samples between rising edges of the board's emitter flag.
+			Assert.AreEqual((150 + 50) / period, myDemo.SamplesPerEmitterPeriod, 1);
+
+			// A reconnect sends the held timings again, not the first defaults.
+			Call(myDemo, "disconnectToolStripMenuItemClick");
+			Call(myDemo, "rescanPortsToolStripMenuItemClick");
+			connect();
+			pump(1500);
+			Assert.AreEqual("150", Get<TextBox>(myDemo, "EmitterONTime").Text);
 			Assert.AreEqual((150 + 50) / period, myDemo.SamplesPerEmitterPeriod, 1);
 			}
 
