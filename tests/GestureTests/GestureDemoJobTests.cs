@@ -31,6 +31,7 @@ namespace Jallatia.Tests
             host = new MainForm();
             host.Show();
             demo = Get<main_Pegasus>(host, "gestureDemo");
+            Assert.IsFalse(demo.Enabled, "no board yet");
             Assert.AreEqual(1, demo.ConnectDevice(board.PortName));
             Pump(200);
         }
@@ -51,6 +52,7 @@ namespace Jallatia.Tests
             Assert.IsTrue(demo.Connected);
             Assert.AreEqual("Connected on " + board.PortName, Get<ToolStripStatusLabel>(demo, "label_status").Text);
             Assert.IsFalse(Get<ToolStripMenuItem>(host, "connectToolStripMenuItem").Enabled, "host follows ConnectionChanged");
+            Assert.IsTrue(demo.Enabled);
             Assert.IsTrue(WaitFor(() => Get<ToolStripStatusLabel>(demo, "label_firmware").Text.StartsWith("F/W : ")));
         }
 
@@ -102,6 +104,9 @@ namespace Jallatia.Tests
             Assert.AreEqual("400", size.Text);
             Assert.AreEqual("3", thr.Text);
             Assert.AreEqual("55", spread.Text);
+            Assert.AreEqual(0, AnswerDialogs(() => Click("textBoxSpread_Leave"), null), "the default spread is taken");
+            spread.Text = "0";
+            Assert.AreEqual(1, AnswerDialogs(() => Click("textBoxSpread_Leave"), null), "spread out of range");
         }
 
         [Test]
@@ -195,6 +200,7 @@ namespace Jallatia.Tests
             Assert.AreEqual(false, last);
             Assert.IsFalse(demo.Connected);
             Assert.IsTrue(Get<ToolStripMenuItem>(host, "connectToolStripMenuItem").Enabled);
+            Assert.IsFalse(demo.Enabled, "no clicks without a board");
             Assert.IsNull(Get<PYDK_Asic_Arran_v01>(demo, "Detector"));
         }
 
@@ -244,6 +250,7 @@ namespace Jallatia.Tests
             Assert.AreEqual("No Connection", Get<ToolStripStatusLabel>(demo, "label_status").Text);
             // The lost link is reported through ConnectionChanged, so the host offers Connect again.
             Assert.IsTrue(Get<ToolStripMenuItem>(host, "connectToolStripMenuItem").Enabled);
+            Assert.IsFalse(demo.Enabled);
 
             board = new BoardStandIn("arran", "gesture");
             Assert.AreEqual(1, demo.ConnectDevice(board.PortName));

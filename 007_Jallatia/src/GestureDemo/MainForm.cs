@@ -20,6 +20,9 @@ namespace GestureDemo
         private void MainForm_Load(object sender, EventArgs e)
         {
             gestureDemo.setupMenuMerge(menuStrip1);
+            // setupMenuMerge enables the control; with no board its buttons would use a null
+            // Detector, so it stays disabled until ConnectionChanged reports a connection.
+            gestureDemo.Enabled = gestureDemo.Connected;
         }
 
         private void connectToolStripMenuItem_Click(object sender, EventArgs e)
@@ -39,6 +42,7 @@ namespace GestureDemo
             // Connecting again while connected would hook the data up twice, so Connect is
             // offered only while disconnected.
             connectToolStripMenuItem.Enabled = !connected;
+            gestureDemo.Enabled = connected;
         }
     }
 }

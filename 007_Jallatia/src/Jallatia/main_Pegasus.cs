@@ -1016,8 +1016,8 @@ namespace Jallatia
             try
             {
                 Int16 newSpread = 0;
-                // Peak spread is accepted only in the range 1 to 50.
-                if ((Int16.TryParse(sample, out newSpread)) && (newSpread > 0 && newSpread <= 50))
+                // Peak spread is accepted only in the range 1 to 100, which holds the default 55.
+                if ((Int16.TryParse(sample, out newSpread)) && (newSpread > 0 && newSpread <= 100))
                 {
                     if (Algo.GetPeakSpread() != newSpread)
                     {
