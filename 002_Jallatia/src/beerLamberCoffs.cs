@@ -269,7 +269,8 @@ namespace Jallatia
 				realFA[0] = 0;//0% gas must have 0 FA 
 				
 				// Without a reference, FA = 1 - V/V0 with V0 the 0% reading. Example: V0=2.0,
-				// V=1.5 gives 0.25.
+				// V=1.5 gives 0.25. With a reference, V and V0 are each divided by their own
+				// reference reading first.
 				if( selRef.Text == "n/a" ) //do not have ref channel
 				{
 					for(int i=1;i < rawAmp.Length; i++ )               
@@ -278,7 +279,7 @@ namespace Jallatia
 				else //have ref channel
 				{
 					for(int i=1;i < rawAmp.Length; i++ )
-						realFA[i] = 1 - ( rawAmp[i]/shotRef[i] )/( rawAmp[0] );
+						realFA[i] = 1 - ( rawAmp[i]/shotRef[i] )/( rawAmp[0]/shotRef[0] );
 				}
 
 				// a is pinned to the FA at the last row, which is 100% after the check above, so
@@ -441,7 +442,10 @@ namespace Jallatia
 						}
 					}
 					else
+					{
+						sReader.Close();
                         MessageBox.Show("Invalid file format.", "Error");
+					}
 				}
 			}
 			catch (Exception)

@@ -70,9 +70,9 @@ namespace GasTests
 			}
 
 		// The reading arrives as the RMS calculator sends it, the timer shows it, then Add.
-		static void addRow(beerLamberCoffs dialog, string gas, double vrms)
+		static void addRow(beerLamberCoffs dialog, string gas, double vrms, double vref = 0)
 			{
-			dialog.inEvent(new object[,] { { vrms }, { 0.0 }, { (byte)0 }, { (byte)1 } }, DateTime.Now);
+			dialog.inEvent(new object[,] { { vrms }, { vref }, { (byte)0 }, { (byte)1 } }, DateTime.Now);
 			Call(dialog, "timer1_Tick");
 			Get<TextBox>(dialog, "userGas").Text = gas;
 			Call(dialog, "listAdd_Click");
@@ -143,6 +143,20 @@ namespace GasTests
 			Assert.AreEqual(a * (1 - Math.Exp(-b * Math.Pow(100, c))), fitA, 1e-6);
 			Assert.AreEqual(b, fitB, 0.02);
 			Assert.AreEqual(c, fitC, 0.02);
+			dialog.Dispose();
+
+			// With channel 1 as reference, a source that weakens from row to row weakens both
+			// channels alike, and the fit is the same.
+			dialog = new beerLamberCoffs(null);
+			Get<ComboBox>(dialog, "selRef").SelectedIndex = 2;
+			for (int i = 0; i < gas.Length; i++)
+				{
+				double source = 1 - 0.05 * i;
+				addRow(dialog, gas[i].ToString(), source * vo * (1 - a * (1 - Math.Exp(-b * Math.Pow(gas[i], c)))), source * 1000);
+				}
+			Call(dialog, "buttonCalculate_Click");
+			Assert.AreEqual(fitA, Convert.ToDouble(Get<Label>(dialog, "newA").Text), 1e-6);
+			Assert.AreEqual(b, Convert.ToDouble(Get<Label>(dialog, "newB").Text), 0.02);
 			dialog.Dispose();
 			}
 
