@@ -1167,7 +1167,8 @@ namespace Jallatia
 
         private void comboBoxLab1_KeyDown(object sender, KeyEventArgs e)
         {
-            comboBoxLab1Change();
+            if (e.KeyCode == Keys.Return)
+                comboBoxLab1Change();
         }
 
         private void comboBoxLab1Change()
@@ -1190,7 +1191,8 @@ namespace Jallatia
 
         private void comboBoxLab2_KeyDown(object sender, KeyEventArgs e)
         {
-            comboBoxLab2Change();
+            if (e.KeyCode == Keys.Return)
+                comboBoxLab2Change();
         }
 
         private void comboBoxLab2Change()
@@ -1213,7 +1215,8 @@ namespace Jallatia
 
         private void comboBoxLab3_KeyDown(object sender, KeyEventArgs e)
         {
-            comboBoxLab3Change();
+            if (e.KeyCode == Keys.Return)
+                comboBoxLab3Change();
         }
 
         private void comboBoxLab3Change()

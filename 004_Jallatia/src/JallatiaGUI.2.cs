@@ -727,7 +727,9 @@ namespace Jallatia
 
             // Keep the detector's current period so a rejected entry can be put back in the box.
             String currentSampleRate = Convert.ToString(Detector.SamplingPeriod);
-            int newSampleRate = Convert.ToInt16(SamplePeriod.Text);            
+            int newSampleRate;
+            // Text that is not a number reads as 0, which the range checks below reject.
+            Int32.TryParse(SamplePeriod.Text, out newSampleRate);
             // With the "Low Power" button text, a period outside 1-16 ms is rejected and the
             // previous value is restored.
             if (newSampleRate < 1 || newSampleRate > 16)

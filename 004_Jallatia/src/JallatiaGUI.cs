@@ -33,8 +33,8 @@ namespace Jallatia
 
                         Detector.comPort = port;
                         // Capture is started before the detector reports ready. If it never
-                        // reports ready, nothing below runs apart from BoardTypeDefaultSettings,
-                        // and capture is left started.
+                        // reports ready, or the board does not configure, capture is stopped
+                        // again below.
                         Detector.startCapture();
 
                         bool Detected = Detector.waitUntilDetectorStarted();
@@ -61,8 +61,8 @@ namespace Jallatia
                             }
                             bool cfgResult = Detector.Configure();
 
-                            // A failed Configure leaves the UI disconnected, but capture that was
-                            // already started is not stopped here.
+                            // A failed Configure leaves the UI disconnected and stops the capture
+                            // that was already started.
                             if (cfgResult == true)
                             {
                                 ConfigureForNumChannels(Detector.noChannels);
@@ -147,12 +147,17 @@ namespace Jallatia
                             else
                             {
                                 MessageBox.Show(Brand.ShortName() + " hardware detected is not compatible with Flame Demo application");
+                                Detector.stopCapture();
 
                                 connectToolStripMenuItem.Text = "Connect";
                                 label_status.Text = "No Connection";
                                 amActive = false;
                             }
 
+                        }
+                        else
+                        {
+                            Detector.stopCapture();
                         }
 
                     }
@@ -163,10 +168,10 @@ namespace Jallatia
                         amActive = false;
                     }
 
-                    // This runs on every path through the Connect branch. If the port name was
-                    // empty and Detector was never created, Detector is still null here and the
-                    // catch reports the exception.
-                    BoardTypeDefaultSettings(Detector.ReturnBoardType());
+                    // This runs on every path through the Connect branch that has a Detector. If
+                    // the port name was empty and Detector was never created, it is skipped.
+                    if (Detector != null)
+                        BoardTypeDefaultSettings(Detector.ReturnBoardType());
                 }
                 else
                 {

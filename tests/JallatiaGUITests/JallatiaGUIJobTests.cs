@@ -110,6 +110,7 @@ namespace JallatiaGUITests
         {
             get<ComboBox>("set_gain2").Text = "16";
             get<ComboBox>("Ch2HPF").SelectedIndex = 3;
+            get<ComboBox>("Ch3HPF").SelectedIndex = 2;
             Assert.IsTrue(get<ComboBox>("Ch3LPF").Enabled);
             get<ComboBox>("Ch3LPF").SelectedIndex = 1;
             get<ComboBox>("Ch1Trans").SelectedIndex = 2;
@@ -117,6 +118,7 @@ namespace JallatiaGUITests
             Assert.AreEqual(16, detector.ReadGain(1));
             Assert.AreEqual(3, detector.GetHPFIndex(2));
             Assert.AreEqual(1, detector.GetHPFIndex(1), "channel 2's HPF is untouched");
+            Assert.AreEqual(2, detector.GetHPFIndex(3));
             Assert.AreEqual(1, detector.GetLPFIndex(3));
             Assert.AreEqual(2, detector.GetTransIndex(1));
         }
@@ -131,6 +133,11 @@ namespace JallatiaGUITests
             Assert.IsTrue(said("range 1 - 16 ms"));
             Assert.AreEqual("1", period.Text);
             Assert.AreEqual(1, detector.SamplingPeriod);
+            messages.Clear();
+            period.Text = "";
+            call("SamplePeriodChanged", mouse);
+            Assert.IsTrue(said("range 1 - 16 ms"), "an empty box is rejected too");
+            Assert.AreEqual("1", period.Text);
 
             period.Text = "4";
             call("SamplePeriodChanged", mouse);
@@ -300,6 +307,10 @@ namespace JallatiaGUITests
             Assert.IsTrue(PumpUntil(() => said("The Demo Kit was disconnected."), 5000));
             Assert.AreEqual("Connect", get<ToolStripMenuItem>("connectToolStripMenuItem").Text);
             Assert.IsTrue(PumpUntil(() => text("msch0") == "Ch 1 : --", 2000), "controls off");
+            // Detector is static, so windows of earlier tests may still be hooked to it.
+            Delegate feed = Get<Delegate>(detector, "newFrameEvent_out");
+            Delegate converter = get<ConvertSamples_Arran>("toShorts").inEvent;
+            Assert.IsFalse(feed != null && feed.GetInvocationList().Contains(converter), "a reconnect hooks the converter up once");
         }
     }
 }
