@@ -312,6 +312,8 @@ namespace Jallatia
                                                     Ports.Visible = true;
                                                     break;
                                                 }
+                                                // A reply still holding ???? counts as a failed try.
+                                                retries = (byte)(retries - 1);
                                             } 
                                             catch (System.TimeoutException)
                                             {
@@ -660,12 +662,16 @@ namespace Jallatia
                                 cSVFileOptionsToolStripMenuItem.Visible = true;
 
                                 rescanPortsToolStripMenuItem.Visible = false;
+                                // Ports now names the item of the connected port, not the last one scanned.
+                                Ports = (ToolStripMenuItem)e.ClickedItem;
                                 Ports.Enabled = false;
                             }
                             else
                             {
                                 wasActive = false;
                                 Detector.stopCapture();
+                                // No Detector is left behind, or the timer reports a lost link on every tick.
+                                Detector = null;
                                 disconnectToolStripMenuItem.Visible = false;
                                 saveToCSVToolStripMenuItem.Enabled = false;
                                 cSVFileOptionsToolStripMenuItem.Visible = false;
@@ -673,6 +679,11 @@ namespace Jallatia
                             }
 
                         } //End if DetectorStarted
+                        else
+                        {
+                            Detector.stopCapture();
+                            Detector = null;
+                        }
 
                     }
                     else 
@@ -942,7 +953,7 @@ namespace Jallatia
                         if (tempRMS[3] < 16384)
                             msch4.Text = "Channel 3 : " + displayRMS[3].ToString("0.00");
 
-                        responseTime.Text = "Response Rate : " + Convert.ToInt64((EmitterONSetting + EmitterOFFSetting) * (1.0e+3)).ToString("0.00") + " sec";
+                        responseTime.Text = "Response Rate : " + ((EmitterONSetting + EmitterOFFSetting) / (1.0e+3)).ToString("0.00") + " sec";
 
                     }
                     else //--------------- Not active ------------------------
@@ -1250,10 +1261,10 @@ namespace Jallatia
             panel_osc1.Height = Convert.ToInt32(160 * dpiMulti);
             Osc1.Height = panel_osc1.Height - 4;
 
-            panel_osc0.Height = Convert.ToInt32(160 * dpiMulti);
-            Osc0.Height = panel_osc2.Height - 4;
-            panel_osc1.Height = Convert.ToInt32(160 * dpiMulti);
-            Osc1.Height = panel_osc3.Height - 4;
+            panel_osc2.Height = Convert.ToInt32(160 * dpiMulti);
+            Osc2.Height = panel_osc2.Height - 4;
+            panel_osc3.Height = Convert.ToInt32(160 * dpiMulti);
+            Osc3.Height = panel_osc3.Height - 4;
         }
 
         private void oscilloscopesFullScreenToolStripMenuItemClick(Object sender, EventArgs e)

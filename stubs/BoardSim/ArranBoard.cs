@@ -29,6 +29,7 @@
 //                          a hand passes over the pixels in turn, each time in the next direction
 //                          (left to right, top to bottom, right to left, bottom to top), the
 //                          first 3 s after the host's last command
+//   blank                  a flame board whose product string reports its type as ????
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -114,7 +115,7 @@ namespace BoardSim
                         }
                         break;
                     case 0x01:
-                        Line(Product);
+                        Line(use == "blank" ? Product.Replace("3.4", "????") : Product);
                         break;
                     case 0x02:
                         StringBuilder info = new StringBuilder("Ok " + boardType.ToString("X2") + " " + pixels.ToString("X2"));

@@ -31,11 +31,17 @@ namespace GasTests
 			PumpUntil(() => false, ms);
 			}
 
-		ToolStripItem portItem()
+		ToolStripItem portItem(BoardStandIn board)
 			{
 			foreach (ToolStripItem item in Get<ToolStripMenuItem>(myDemo, "connectToolStripMenuItem").DropDownItems)
-				if (item.Text.StartsWith(myBoard.PortName + " ")) return item;
+				if (item.Text.StartsWith(board.PortName + " ")) return item;
 			return null;
+			}
+
+		void click(ToolStripItem item)
+			{
+			typeof(ezPyroGasDemo).GetMethod("connectToolStripMenuItemDropDownItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(myDemo, new object[] { myDemo, new ToolStripItemClickedEventArgs(item) });
 			}
 
 		[SetUp]
@@ -49,11 +55,10 @@ namespace GasTests
 
 		void connect()
 			{
-			ToolStripItem item = portItem();
+			ToolStripItem item = portItem(myBoard);
 			Assert.IsNotNull(item, "the scan lists the stand-in");
 			StringAssert.Contains(": Sensor ", item.Text);
-			typeof(ezPyroGasDemo).GetMethod("connectToolStripMenuItemDropDownItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-				.Invoke(myDemo, new object[] { myDemo, new ToolStripItemClickedEventArgs(item) });
+			click(item);
 			StringAssert.StartsWith("Connected to : ", Get<Label>(myDemo, "labelStatus").Text);
 			}
 
@@ -183,7 +188,56 @@ namespace GasTests
 			Call(myDemo, "disconnectToolStripMenuItemClick");
 			Assert.AreEqual("No connection", Get<Label>(myDemo, "labelStatus").Text);
 			Call(myDemo, "rescanPortsToolStripMenuItemClick");
-			Assert.IsNotNull(portItem());
+			Assert.IsNotNull(portItem(myBoard));
+			}
+
+		[Test, Timeout(60000)]
+		public void ScanLeavesOutABoardOfUnknownType()
+			{
+			Call(myDemo, "disconnectToolStripMenuItemClick");
+			using (BoardStandIn blank = BoardStandIn.OnFreeTtyUsb("arran", "blank"))
+				{
+				bool failed = false;
+				Modal.Answer("", f => { failed = true; Modal.Click(f, "OK"); }, () => Call(myDemo, "rescanPortsToolStripMenuItemClick"));
+				Assert.IsTrue(failed, "the scan gives up on the ???? type after its retries");
+				Assert.IsFalse(portItem(blank).Available);
+				Assert.IsTrue(portItem(myBoard).Available);
+				}
+			}
+
+		[Test, Timeout(60000)]
+		public void ConnectMarksThePortChosenAndAnIncompatibleBoardIsNoLostLink()
+			{
+			Call(myDemo, "disconnectToolStripMenuItemClick");
+			using (BoardStandIn second = BoardStandIn.OnFreeTtyUsb("arran", "gas"))
+			using (BoardStandIn flame = BoardStandIn.OnFreeTtyUsb("arran", "flame"))
+				{
+				Call(myDemo, "rescanPortsToolStripMenuItemClick");
+				// The gas demo does not configure a flame board.
+				click(portItem(flame));
+				int lost = 0;
+				using (new WindowTests.DialogAnswerer(null, delegate (Form f)
+					{
+					if (f.Text != "Error") return false;
+					lost++;
+					f.Close();
+					return true;
+					}))
+					pump(1000);
+				Assert.AreEqual(0, lost, "no lost link reported");
+				Assert.IsNull(Get<PYDK_Asic_Arran_v01>(myDemo, "Detector"));
+
+				// The item the scan made last is not the one chosen.
+				ToolStripItem chosen = portItem(myBoard), other = portItem(second);
+				if (chosen == Get<ToolStripMenuItem>(myDemo, "Ports"))
+					{
+					chosen = other;
+					other = portItem(myBoard);
+					}
+				click(chosen);
+				Assert.IsFalse(chosen.Enabled);
+				Assert.IsTrue(other.Enabled);
+				}
 			}
 
 		[Test]
