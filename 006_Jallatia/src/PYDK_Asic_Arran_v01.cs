@@ -88,9 +88,9 @@ namespace Jallatia
 		/// <summary>
 		/// Handshake with processFrame. The setter first stops the stream and waits until
 		/// processFrame has sent the stop byte and seen the board's acknowledgment. It then stores
-		/// the command and blocks until processFrame has sent it and cleared the field. Only
-		/// processFrame clears it, so the thread running processFrame must never assign this
-		/// property or it waits forever.
+		/// the command and blocks until processFrame has sent it and cleared the field, or the
+		/// board is lost. Only processFrame clears it, so the thread running processFrame must
+		/// never assign this property or it waits forever.
 		/// </summary>
 		byte commandToSend
 			{
@@ -103,7 +103,7 @@ namespace Jallatia
 					while (wasStreaming) Thread.Sleep(1);
 					}
 				_commandToSend = value;
-				while (_commandToSend != (byte)0) Thread.Sleep(1); //wait for command to be processed
+				while (_commandToSend != (byte)0 && isAlive()) Thread.Sleep(1); //wait for command to be processed
 				}
 			}
 
@@ -478,7 +478,7 @@ namespace Jallatia
 						string tmp = serialPort.ReadLine();
 						try
 							{
-							while (tmp.Length >= 2 && !(tmp[tmp.Length - 1] == 'k') && !(tmp[tmp.Length - 2] == 'O'))
+							while (tmp.Length >= 2 && !(tmp[tmp.Length - 1] == 'k' && tmp[tmp.Length - 2] == 'O'))
 								{
 								tmp = serialPort.ReadLine();
 								}
@@ -593,11 +593,13 @@ namespace Jallatia
 			catch (Exception ex)
 				{
 				// Any failure, including a read timeout or an unknown command, marks the board
-				// disconnected and clears both stream flags.
+				// disconnected and clears both stream flags and the command, which releases its
+				// caller.
 				isConnected = false;
 
 				isStreaming = false;
 				wasStreaming = false;
+				_commandToSend = 0;
 				}
 			}
 		unsafe float ByteArrayToSingle(byte[] buffer)
@@ -741,7 +743,7 @@ namespace Jallatia
                 isStreaming = false;
                 while (wasStreaming) Thread.Sleep(1);
                 _commandToSend = value;
-				while (_commandToSend != (byte)0) Thread.Sleep(1); //wait for command to be processed
+				while (_commandToSend != (byte)0 && isAlive()) Thread.Sleep(1); //wait for command to be processed
                 }
 			}
 
@@ -764,10 +766,10 @@ namespace Jallatia
 
 
             _commandToSend = 5;
-            while (_commandToSend != (byte)0) Thread.Sleep(1); //wait for command to be processed
+            while (_commandToSend != (byte)0 && isAlive()) Thread.Sleep(1); //wait for command to be processed
 
             _commandToSend = 9;
-            while (_commandToSend != (byte)0) Thread.Sleep(1); //wait for command to be processed
+            while (_commandToSend != (byte)0 && isAlive()) Thread.Sleep(1); //wait for command to be processed
 
             isStreaming = true;
 
@@ -1139,6 +1141,7 @@ namespace Jallatia
 
                 isStreaming = false;
                 wasStreaming = false;
+                _commandToSend = 0;
                 }
             }
 		unsafe float ByteArrayToSingle(byte[] buffer)

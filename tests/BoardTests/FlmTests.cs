@@ -85,6 +85,17 @@ namespace BoardTests
 			WaitFor(() => !myDetector.isAlive(), "link loss noticed");
 			}
 
+		[Test, Timeout(20000)]
+		public void TestNullReturnsThoughItsCommandIsUnknown()
+			{
+			Connect();
+			myDetector.startCapture();
+			WaitFor(() => myDetector.isAlive(), "connected");
+			// Command 5 has no case in processFrame, which marks the board lost.
+			Assert.AreEqual("", myDetector.testNull());
+			Assert.IsFalse(myDetector.isAlive());
+			}
+
 		[Test]
 		public void StopCaptureEndsAliveAndCaptureCanStartAgain()
 			{

@@ -80,5 +80,25 @@ namespace BoardTests
 			int before = frames;
 			WaitFor(() => frames > before + 10, "frames again after the register read");
 			}
+
+		[Test, Timeout(20000)]
+		public void RegisterReadOfAnUnpluggedBoardReturnsNotOk()
+			{
+			myDetector.startCapture();
+			WaitFor(() => myDetector.isAlive(), "connected");
+			myBoard.Stop();
+			Assert.AreEqual(0, myDetector.reg_Temp[0]);
+			Assert.IsFalse(myDetector.isAlive());
+			}
+
+		[Test, Timeout(20000)]
+		public void ResetMeReturnsThoughTheBoardKnowsNoReset()
+			{
+			myDetector.startCapture();
+			WaitFor(() => myDetector.isAlive(), "connected");
+			// Commands 13 and 12 have no case here: the first marks the board lost.
+			myDetector.resetMe();
+			Assert.IsFalse(myDetector.isAlive());
+			}
 		}
 	}
