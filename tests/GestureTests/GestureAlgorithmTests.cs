@@ -81,6 +81,35 @@ namespace Jallatia.Tests
         }
 
         [Test]
+        public void SinglePixelReportsAChangeNotALevel()
+        {
+            // The single-pixel board: presence mode, with the single-channel handler.
+            SensorConfiguration.Instance.BoardNumber = SensorConfiguration.BoardType.SinglePixel;
+            try
+            {
+                GestureAlgorithm algo = new GestureAlgorithm();
+                algo.SelectAlgorithm();
+                algo.Mode = 1;
+                algo.RestartAlgo();
+                // Against 5 * 20: the first samples rise from the empty history, a steady level has
+                // no gradient, and a step of 600 counts once two of the newest three hold it.
+                int[] levels = { 1000, 1000, 1000, 1000, 1000, 1000, 1000, 1600, 1600, 1600 };
+                int[] reported = new int[levels.Length];
+                for (int t = 0; t < levels.Length; t++)
+                {
+                    algo.inEvent(new short[,] { { (short)levels[t] }, { 0 }, { 0 }, { 0 } }, DateTime.Now);
+                    reported[t] = algo.GestureDetected;
+                }
+                int p = (int)ProtocolStructure.GID.PRESENCE;
+                CollectionAssert.AreEqual(new int[] { p, p, p, p, p, 0, 0, 0, p, p }, reported);
+            }
+            finally
+            {
+                SensorConfiguration.Instance.BoardNumber = SensorConfiguration.BoardType.FourPixel;
+            }
+        }
+
+        [Test]
         public void ATallerThresholdIgnoresASmallPass()
         {
             // Noise of +-20 gives an RMS near 10; the threshold is counted in RMS units.

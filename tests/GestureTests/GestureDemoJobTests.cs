@@ -195,7 +195,11 @@ namespace Jallatia.Tests
         {
             bool? last = null;
             demo.ConnectionChanged += c => last = c;
-            Click("disconnectMenu_Click");
+            // On Windows a menu item's Click runs while its menu is still open.
+            Get<ToolStripMenuItem>(host, "deviceToolStripMenuItem").ShowDropDown();
+            Pump(100);
+            Assert.IsTrue(Get<ToolStripMenuItem>(demo, "disconnectMenu").Visible);
+            Assert.AreEqual(0, AnswerDialogs(() => Click("disconnectMenu_Click"), null), "no exception shown");
             Pump(300);
             Assert.AreEqual(false, last);
             Assert.IsFalse(demo.Connected);

@@ -655,6 +655,8 @@ namespace Jallatia
                             {
                                 PeakPosition[i] = TroughPosition[i] = 0;
                             }
+                            // The lobe order goes with the rejected candidate.
+                            ZeroCrossingStatus = 0;
                             continue; // flat too small
                         }
 
@@ -940,6 +942,9 @@ namespace Jallatia
             }
         }
 
+        // The last six samples of the single-channel handler, oldest first; kept across calls.
+        private int[] queue = new int[6];
+
         /// <summary>
         /// Marks itself initialised on the first sample without learning the noise. It reports
         /// PRESENCE when the gradient exceeds 5 * DetectionThreshold, otherwise NOTHING, and
@@ -977,7 +982,6 @@ namespace Jallatia
                     OldMode = Mode;
                 }
 
-                int[] queue = new int[6];
                 int side1 = 0;
                 int side2 = 0;
                 float gradient = 0;
@@ -992,8 +996,8 @@ namespace Jallatia
 
                 for (int idx = 0; idx < 3; idx++)
                 {
-                    side1 = queue[idx];
-                    side2 = queue[idx + 3];
+                    side1 += queue[idx];
+                    side2 += queue[idx + 3];
                 }
                 side1 = side1 / 3;
                 side2 = side2 / 3;

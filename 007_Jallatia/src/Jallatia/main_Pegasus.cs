@@ -1077,6 +1077,9 @@ namespace Jallatia
             }
             Connected = false;
             clearScopes();
+            // Hidden first, so ConnectDevice takes the device as disconnected and only resets the
+            // status instead of stopping the Detector just released.
+            disconnectMenu.Visible = false;
             ConnectDevice("");
         }
 
