@@ -41,6 +41,7 @@ namespace BoardSim
     static class ArranBoard
     {
         const string Product = "Jallatia Generic ezPyro 3.4 (board stand-in)";
+        const string BlankProduct = "Jallatia Generic ezPyro ???? (board stand-in)";
 
         static Stream myOut;
         static string use;
@@ -115,7 +116,7 @@ namespace BoardSim
                         }
                         break;
                     case 0x01:
-                        Line(use == "blank" ? Product.Replace("3.4", "????") : Product);
+                        Line(use == "blank" ? BlankProduct : Product);
                         break;
                     case 0x02:
                         StringBuilder info = new StringBuilder("Ok " + boardType.ToString("X2") + " " + pixels.ToString("X2"));
