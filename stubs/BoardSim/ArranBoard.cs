@@ -1,5 +1,5 @@
 // Stand-in for the ezPyro ASIC demo board (the board the PYDK_Asic_Arran_v01 driver in
-// 006_Jallatia/src/PYDK_Asic_Arran_v01.cs talks to), speaking the protocol that driver documents.
+// JallatiaLibrary/src/Jallatia/PYDK_Asic_Arran_v01.cs talks to), speaking the protocol that driver documents.
 // Host to board: a command byte and its complement, then parameter bytes. Board to host: one
 // LF-terminated line per command ("Ok", "Ok" plus hex bytes, "err" for a bad pair or code) and,
 // while streaming, 40-byte frames FF FF, nine big-endian 32-bit values, FF FE (data) or FF FD

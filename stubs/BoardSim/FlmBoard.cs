@@ -1,5 +1,5 @@
 // Stand-in for the flame kit PYDK_FLM_01 (the board the PYDK_FLM_01 driver in
-// 006_Jallatia/src/PYDK_Asic_Arran_v01.cs talks to), speaking its protocol as that driver defines
+// JallatiaLibrary/src/Jallatia/PYDK_Asic_Arran_v01.cs talks to), speaking its protocol as that driver defines
 // it. Host to board: single command bytes, some followed by parameter bytes. Board to host:
 // LF-terminated lines, and while streaming binary frames FF FF, one big-endian Int16 per channel,
 // FF FE.

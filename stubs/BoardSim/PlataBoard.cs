@@ -1,5 +1,5 @@
 // Stand-in for the Plata board (the board the PYDK_Asic_Plata_v01 driver in
-// 006_Jallatia/src/PYDK_Asic_Arran_v01.cs talks to), speaking its protocol as that driver defines
+// JallatiaLibrary/src/Jallatia/PYDK_Asic_Arran_v01.cs talks to), speaking its protocol as that driver defines
 // it. Host to board: single command bytes, some followed by parameter bytes. Board to host:
 // LF-terminated lines, raw register bytes, and while streaming 18-byte frames FF FF, six
 // big-endian 16-bit values, two single bytes, FF FE.
