@@ -84,30 +84,25 @@ namespace Jallatia
 
 		private void rmsUpdate(Array dta, DateTime time)
 		{
-			short sVal = 0;
-			int iVal = 0;
-			long lVal = 0;
-			float fVal = 0;
-			double dVal = 0;
 			int idx = 0;
 			// convert dta from a generic array to a single type
 			foreach (var y in dta)
 			{
 				// Elements of any other type are skipped without advancing idx, so later readings
 				// move down a slot.
-				if (y.GetType() == sVal.GetType())
+				if (y.GetType() == typeof(short))
 					values[idx++] = (short)y;
 				else
-					if (y.GetType() == iVal.GetType())
+					if (y.GetType() == typeof(int))
                         values[idx++] = (int)y;
 					else
-						if (y.GetType() == lVal.GetType())
+						if (y.GetType() == typeof(long))
 							values[idx++] = (long)y; 
 						else
-							if (y.GetType() == fVal.GetType())
+							if (y.GetType() == typeof(float))
                                 values[idx++] = (float)y;
 							else
-								if (y.GetType() == dVal.GetType())
+								if (y.GetType() == typeof(double))
                                     values[idx++] = (double)y;
 			}
 
@@ -215,9 +210,9 @@ namespace Jallatia
 
 		private void listDel_Click(object sender, System.EventArgs e)
 		{
-			foreach (ListViewItem index in listView1.SelectedItems) 
+			foreach (ListViewItem item in listView1.SelectedItems) 
 			{
-				this.listView1.Items.Remove(index);	
+				this.listView1.Items.Remove(item);	
 			}
 		}
 
@@ -286,7 +281,7 @@ namespace Jallatia
 				// only b and c are searched.
 				aDbl = realFA[realFA.Length-1];//FA of maximum gas concentration
 				double minErr = 100000;
-				double m1 = 0, m2 = 0;
+				double bestB = 0, bestC = 0;
 				// Brute-force grid: c takes about 199 values (0 to 0.99, step 0.005) and b about
 				// 20000 (0 to just under 100), so some 4 million getErr calls, each over every
 				// row. This is why the wait cursor is shown. Strict < keeps the first minimum met,
@@ -299,15 +294,15 @@ namespace Jallatia
 						if(err < minErr)
 						{
 							minErr = err;
-							m1 = bDbl;
-							m2 = cDbl;						   
+							bestB = bDbl;
+							bestC = cDbl;						   
 						}
 					}
 				}
 			
 				newA.Text = aDbl.ToString();
- 				newB.Text = m1.ToString();
- 				newC.Text = m2.ToString();
+ 				newB.Text = bestB.ToString();
+ 				newC.Text = bestC.ToString();
 				newVo.Text = rawAmp[0].ToString();
 			}
 			finally
