@@ -521,7 +521,7 @@ namespace Jallatia
 
             //Send the Scope data
             for (c = 0; c < NumChannels; c++)
-                ForScopes[c, 0] = Convert.ToInt16(input[c, 0]);
+                ForScopes[c, 0] = input[c, 0];
 
             // outEvent is null while raw data is shown, so RMS samples reach the scopes only in
             // RMS view.
@@ -542,14 +542,13 @@ namespace Jallatia
             // DropDownItemClicked fires for every item in the Device menu, including Rescan Ports
             // and Disconnect. That is why only items containing "Sensor" start a connection. The
             // scope scale reset at the end runs for every click.
-            string portName = Convert.ToString(e.ClickedItem.Text);
-            string s = portName;
+            string portName = e.ClickedItem.Text;
             string[] Strings;
             byte[] command;
 
             char[] charArray = new char[1];
             charArray[0] = ' ';
-            Strings = s.Split(charArray);
+            Strings = portName.Split(charArray);
 
             if (portName.Contains("Sensor"))
             {
@@ -708,14 +707,14 @@ namespace Jallatia
             * is loaded in the constructor and the variables have been changed to allow
             * this happen
             */
-            Osc0.propertiesForm.yMax = 16384;
-            Osc0.propertiesForm.yMin = -16384;
-            Osc1.propertiesForm.yMax = 16384;
-            Osc1.propertiesForm.yMin = -16384;
-            Osc2.propertiesForm.yMax = 16384;
-            Osc2.propertiesForm.yMin = -16384;
-            Osc3.propertiesForm.yMax = 16384;
-            Osc3.propertiesForm.yMin = -16384;
+            Osc0.propertiesForm.yMax = Osc0.propertiesForm.yMaxDefault;
+            Osc0.propertiesForm.yMin = Osc0.propertiesForm.yMinDefault;
+            Osc1.propertiesForm.yMax = Osc1.propertiesForm.yMaxDefault;
+            Osc1.propertiesForm.yMin = Osc1.propertiesForm.yMinDefault;
+            Osc2.propertiesForm.yMax = Osc2.propertiesForm.yMaxDefault;
+            Osc2.propertiesForm.yMin = Osc2.propertiesForm.yMinDefault;
+            Osc3.propertiesForm.yMax = Osc3.propertiesForm.yMaxDefault;
+            Osc3.propertiesForm.yMin = Osc3.propertiesForm.yMinDefault;
 
             //Make scopes behave normally and updated labels scale accordingly
             Osc0.updateLabels();
@@ -1073,8 +1072,8 @@ namespace Jallatia
                 // dataProcessingControl receives OFF time first, then ON time, then the sample
                 // period. The concentration view receives ON time first.
                 short[] timings = new short[3];
-                timings[0] = Convert.ToInt16(EmitterOFFSetting);
-                timings[1] = Convert.ToInt16(EmitterONSetting);
+                timings[0] = EmitterOFFSetting;
+                timings[1] = EmitterONSetting;
                 timings[2] = Detector.SamplingPeriod;
 
                 DPC = new dataProcessingControl(NumChannels, f.FileName, f.maxNoSamples, f.isTime, timings);
@@ -1307,8 +1306,8 @@ namespace Jallatia
 
         private void aboutToolStripMenuItemClick(Object sender, EventArgs e)
         {
-            AboutBox test = new AboutBox();
-            test.ShowDialog();
+            AboutBox aboutBox = new AboutBox();
+            aboutBox.ShowDialog();
         }
 
         private void emitterONLeave(Object sender, EventArgs e)
@@ -1347,7 +1346,7 @@ namespace Jallatia
                 if (tempSamplePeriod > 0 && tempSamplePeriod < 257)
                 {
                     Detector.SetSamplingPeriod(Convert.ToInt16(tempSamplePeriod));
-                    toShorts.setDivider = (uint)tempSamplePeriod;
+                    toShorts.setDivider = tempSamplePeriod;
                 }
                 else
                 {
@@ -1522,14 +1521,14 @@ namespace Jallatia
 
 
                 //Change the scales
-                Osc0.propertiesForm.yMax = 16384;
-                Osc0.propertiesForm.yMin = -16384;
-                Osc1.propertiesForm.yMax = 16384;
-                Osc1.propertiesForm.yMin = -16384;
-                Osc2.propertiesForm.yMax = 16384;
-                Osc2.propertiesForm.yMin = -16384;
-                Osc3.propertiesForm.yMax = 16384;
-                Osc3.propertiesForm.yMin = -16384;
+                Osc0.propertiesForm.yMax = Osc0.propertiesForm.yMaxDefault;
+                Osc0.propertiesForm.yMin = Osc0.propertiesForm.yMinDefault;
+                Osc1.propertiesForm.yMax = Osc1.propertiesForm.yMaxDefault;
+                Osc1.propertiesForm.yMin = Osc1.propertiesForm.yMinDefault;
+                Osc2.propertiesForm.yMax = Osc2.propertiesForm.yMaxDefault;
+                Osc2.propertiesForm.yMin = Osc2.propertiesForm.yMinDefault;
+                Osc3.propertiesForm.yMax = Osc3.propertiesForm.yMaxDefault;
+                Osc3.propertiesForm.yMin = Osc3.propertiesForm.yMinDefault;
 
                 Osc0.propertiesForm.xMax = 400;
                 Osc0.propertiesForm.xMin = 0;
