@@ -434,7 +434,7 @@ namespace Jallatia
                                 // slot; it starts at the first sample of the peak and moves
                                 // forward here until the area walked over reaches half of
                                 // IntegPeak. That slot is the peak's half-area point.
-                                while ((IntegPeak[i] / 2.0 - HalfIntegPeak[i]) > (double)(WindowData[i, (TrialPeak[i] + DataIndex) % WindowSize] - Average[i]))
+                                while ((IntegPeak[i] / 2.0 - HalfIntegPeak[i]) > (WindowData[i, (TrialPeak[i] + DataIndex) % WindowSize] - Average[i]))
                                 {
                                     HalfIntegPeak[i] += (uint)(WindowData[i, (TrialPeak[i] + DataIndex) % WindowSize] - Average[i]);
                                     TrialPeak[i]++;
@@ -511,7 +511,7 @@ namespace Jallatia
                                 if ((TroughPosition[i] > 0) && (IntegTrough[i] > TroughSize[i]))
                                     TroughPosition[i] = 0;
 
-                                while ((IntegTrough[i] / 2.0 - HalfIntegTrough[i]) > (double)(Average[i] - WindowData[i, (TrialTrough[i] + DataIndex) % WindowSize]))
+                                while ((IntegTrough[i] / 2.0 - HalfIntegTrough[i]) > (Average[i] - WindowData[i, (TrialTrough[i] + DataIndex) % WindowSize]))
                                 {
                                     HalfIntegTrough[i] += (uint)(Average[i] - WindowData[i, (TrialTrough[i] + DataIndex) % WindowSize]);
                                     TrialTrough[i]++;
@@ -635,21 +635,21 @@ namespace Jallatia
                             else SizeRatio[i] = (double)PeakSize[i] / TroughSize[i];
                         }
 
-                        double SizeRatioRatio = 0;
+                        double SizeRatioMean = 0;
                         for (i = 0; i < 4; i++)
-                            SizeRatioRatio += SizeRatio[i];
-                        SizeRatioRatio /= 4;
+                            SizeRatioMean += SizeRatio[i];
+                        SizeRatioMean /= 4;
 
                         double SizeRatioDevSq = 0;
                         for (i = 0; i < 4; i++)
-                            SizeRatioDevSq += Math.Abs(SizeRatio[i] - SizeRatioRatio) * Math.Abs(SizeRatio[i] - SizeRatioRatio);
+                            SizeRatioDevSq += Math.Abs(SizeRatio[i] - SizeRatioMean) * Math.Abs(SizeRatio[i] - SizeRatioMean);
                         SizeRatioDevSq /= 4.0;
                         SizeRatioDevSq = Math.Sqrt(SizeRatioDevSq);
 
                         // SizeRatioDevSq holds the standard deviation at this point, after the
                         // square root. For example, ratios 1, 1, 2, 2 give a mean of 1.5 and a
                         // deviation of 0.5, which is accepted.
-                        if (!(SizeRatioRatio > 0.6 && SizeRatioRatio < 10 && SizeRatioDevSq / SizeRatioRatio < 8))
+                        if (!(SizeRatioMean > 0.6 && SizeRatioMean < 10 && SizeRatioDevSq / SizeRatioMean < 8))
                         {
                             for (i = 0; i < 4; i++)
                             {
@@ -663,7 +663,7 @@ namespace Jallatia
                         int[] Order = new int[4];
                         double[] Positions = new double[4];
                         double[] PositionsTrough = new double[4];
-                        double[] TroughPositionsPlusPeakFraction = new double[4];
+                        double[] PeakPlusTroughPositions = new double[4];
 
                         int Remove = 0;
                         bool Remove_flag = true;
@@ -700,9 +700,9 @@ namespace Jallatia
 
                         for (i = 0; i < 4; i++)
                         {
-                            Positions[i] = (double)PeakPosition[i] + PeakFraction[i];
-                            PositionsTrough[i] = (double)TroughPosition[i] + TroughFraction[i];
-                            TroughPositionsPlusPeakFraction[i] = Positions[i] + PositionsTrough[i];
+                            Positions[i] = PeakPosition[i] + PeakFraction[i];
+                            PositionsTrough[i] = TroughPosition[i] + TroughFraction[i];
+                            PeakPlusTroughPositions[i] = Positions[i] + PositionsTrough[i];
                             Order[i] = i;
                         }
                         double[] Result;
@@ -716,9 +716,9 @@ namespace Jallatia
                             // The combined positions of channel pairs (0,2), (1,3) and (2,3) must
                             // lie within PeakSpread of each other. If not, only the leading lobe's
                             // positions are used.
-                            if ((Math.Abs(TroughPositionsPlusPeakFraction[0] - TroughPositionsPlusPeakFraction[2]) > PeakSpread) ||
-                                (Math.Abs(TroughPositionsPlusPeakFraction[1] - TroughPositionsPlusPeakFraction[3]) > PeakSpread) ||
-                                (Math.Abs(TroughPositionsPlusPeakFraction[2] - TroughPositionsPlusPeakFraction[3]) > PeakSpread)) // remove larger & smaller
+                            if ((Math.Abs(PeakPlusTroughPositions[0] - PeakPlusTroughPositions[2]) > PeakSpread) ||
+                                (Math.Abs(PeakPlusTroughPositions[1] - PeakPlusTroughPositions[3]) > PeakSpread) ||
+                                (Math.Abs(PeakPlusTroughPositions[2] - PeakPlusTroughPositions[3]) > PeakSpread)) // remove larger & smaller
                             {
                                 Remove_flag = false;
                             }
@@ -728,7 +728,7 @@ namespace Jallatia
                         {
                             for (i = 0; i < 4; i++)
                             {
-                                Result[i] = TroughPositionsPlusPeakFraction[i];
+                                Result[i] = PeakPlusTroughPositions[i];
                             }
                         }
 

@@ -498,7 +498,7 @@ namespace Jallatia
                 // values back to the detector and restart the algorithm. SelectedIndexChanged and
                 // ValueChanged fire only when the value actually changes, so the HPF handlers'
                 // call back into this method stops after one round.
-                asicRate.Value = (decimal)Detector.SamplingPeriod;
+                asicRate.Value = Detector.SamplingPeriod;
             
                 asicGain0.Text = string.Format("{0}", Detector.ReadGain(0));
                 asicGain1.Text = string.Format("{0}", Detector.ReadGain(1));
@@ -541,7 +541,7 @@ namespace Jallatia
 
                 t.ContinueWith(x =>
                 {
-                    asicRate.Value = (decimal)Detector.SamplingPeriod;
+                    asicRate.Value = Detector.SamplingPeriod;
 
                     asicGain0.Text = string.Format("{0}", Detector.ReadGain(0));
                     asicGain1.Text = string.Format("{0}", Detector.ReadGain(1));
@@ -825,17 +825,17 @@ namespace Jallatia
 
             switch (myGesture)
             {
-                case 0:pic_Approach.Visible = false;      // Not currently displaying anything
+                case (int)ProtocolStructure.GID.NOTHING:pic_Approach.Visible = false;      // Not currently displaying anything
                     break;
-                case 1:pic_up.Visible = true;             // Display North arrow
+                case (int)ProtocolStructure.GID.UP:pic_up.Visible = true;             // Display North arrow
                     break;
-                case 2:pic_right.Visible = true;          // Display East arrow
+                case (int)ProtocolStructure.GID.RIGHT:pic_right.Visible = true;          // Display East arrow
                     break;
-                case 3:pic_down.Visible = true;           // Display South arrow
+                case (int)ProtocolStructure.GID.DOWN:pic_down.Visible = true;           // Display South arrow
                     break;
-                case 4:pic_left.Visible = true;           // Display West arrow
+                case (int)ProtocolStructure.GID.LEFT:pic_left.Visible = true;           // Display West arrow
                     break;
-                case 5:pic_Approach.Visible = true;       // Approaching proximity event
+                case (int)ProtocolStructure.GID.PRESENCE:pic_Approach.Visible = true;       // Approaching proximity event
                    break;
             }
             // The algorithm is reset so the same gesture is not shown again on the next tick.
