@@ -946,7 +946,7 @@ namespace Jallatia
                 if (settings.maxNoSamples == 0)
                     aCSVwriter = new CSVFileWriter(SaveAs.FileName, header);
                 else if (settings.isTime)
-                    aCSVwriter = new CSVFileWriter(SaveAs.FileName, header, TimeSpan.FromMilliseconds((double)settings.maxNoSamples));
+                    aCSVwriter = new CSVFileWriter(SaveAs.FileName, header, TimeSpan.FromMilliseconds(settings.maxNoSamples));
                 else
                     aCSVwriter = new CSVFileWriter(SaveAs.FileName, header, settings.maxNoSamples);
 

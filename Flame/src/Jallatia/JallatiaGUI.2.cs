@@ -19,7 +19,7 @@ namespace Jallatia
                     {
                         // Gain combos are numbered from 1 but detector channels from 0, so
                         // set_gain3 drives channel 2.
-                        Detector.setGain((byte)2, Convert.ToInt32(set_gain3.Text));
+                        Detector.setGain(2, Convert.ToInt32(set_gain3.Text));
                     }
                 }
             }
@@ -37,7 +37,7 @@ namespace Jallatia
                     if (!updateProgress)
                     {
                         // set_gain4 drives zero-based channel 3.
-                        Detector.setGain((byte)3, Convert.ToInt32(set_gain4.Text));
+                        Detector.setGain(3, Convert.ToInt32(set_gain4.Text));
                     }
                 }
             }
@@ -72,8 +72,8 @@ namespace Jallatia
                 // These are the three settings handed to the data processor. The last one is the
                 // detector's current sampling period.
                 short[] csvSettings = new short[3];
-                csvSettings[0] = (Convert.ToInt16("50"));
-                csvSettings[1] = (Convert.ToInt16("50"));
+                csvSettings[0] = 50;
+                csvSettings[1] = 50;
                 csvSettings[2] = Detector.SamplingPeriod;
 
                 DPC = new dataProcessingControl(NumChannels, myCSVfileDialog.FileName, myCSVfileDialog.maxNoSamples, myCSVfileDialog.isTime, csvSettings);
@@ -726,47 +726,47 @@ namespace Jallatia
             bool analogueFail = false;
 
             // Keep the detector's current period so a rejected entry can be put back in the box.
-            String currentSampleRate = Convert.ToString(Detector.SamplingPeriod);
-            int newSampleRate;
+            String currentSamplePeriod = Convert.ToString(Detector.SamplingPeriod);
+            int newSamplePeriod;
             // Text that is not a number reads as 0, which the range checks below reject.
-            Int32.TryParse(SamplePeriod.Text, out newSampleRate);
+            Int32.TryParse(SamplePeriod.Text, out newSamplePeriod);
             // With the "Low Power" button text, a period outside 1-16 ms is rejected and the
             // previous value is restored.
-            if (newSampleRate < 1 || newSampleRate > 16)
+            if (newSamplePeriod < 1 || newSamplePeriod > 16)
             {
                 if (PowerButton.Text == "Low Power")
                 {
                     MessageBox.Show("Sample period must be in the range 1 - 16 ms. Sample Freq must be greater than 60Hz.");
-                    SamplePeriod.Text = currentSampleRate;
-                    SampleRate = Convert.ToUInt16(currentSampleRate);
+                    SamplePeriod.Text = currentSamplePeriod;
+                    SamplePeriodMs = Convert.ToUInt16(currentSamplePeriod);
                     analogueFail = true;
                 }
             }
             // The second check runs only if the first did not reject. With the "Normal Power"
             // text, only 1 or 2 is accepted, and anything else is forced back to 2.
-            if (!analogueFail && (newSampleRate < 1 || newSampleRate > 2))
+            if (!analogueFail && (newSamplePeriod < 1 || newSamplePeriod > 2))
             {
                 if (PowerButton.Text == "Normal Power")
                 {
                     MessageBox.Show("Sample period must be in the range 1 -2.\nThis corresponds to 166Hz and 88Hz Sample Freq.\nSample Freq must be greater than 60Hz.", "Low Power");
                     SamplePeriod.Text = "2";
-                    SampleRate = Convert.ToUInt16(2);
+                    SamplePeriodMs = 2;
                     analogueFail = true;
                 }
             }
             if (!analogueFail)
             {
                 // The new period is uploaded to the detector before the box is refreshed.
-                Detector.SetSamplingPeriod((short)newSampleRate);
+                Detector.SetSamplingPeriod((short)newSamplePeriod);
                 Detector.UploadSettings();
                 // The box shows the value the detector now reports rather than the raw text typed.
                 SamplePeriod.Text = string.Format("{0}", Detector.SamplingPeriod);
-                // This one assignment sets both the toShorts divider and SampleRate to the new
+                // This one assignment sets both the toShorts divider and SamplePeriodMs to the new
                 // period.
-                toShorts.setDivider = SampleRate = Convert.ToUInt32(newSampleRate);
+                toShorts.setDivider = SamplePeriodMs = Convert.ToUInt32(newSamplePeriod);
             }
             // Bin widths are recalculated even when the entry was rejected, so they always match
-            // the current SampleRate.
+            // the current SamplePeriodMs.
             RecalculateFFTBinWidth();            
             // A running algorithm is restarted so it picks up the new bin layout.
             if (FlameAlgorithmEnabled)
@@ -832,27 +832,23 @@ namespace Jallatia
         {
             // Store a copy so later changes to the caller's array cannot alter the detector
             // configuration.
-            byte[] CopyOfNewSetting = (byte[])NewConfig.Clone();
-            Detector.Config = CopyOfNewSetting;
+            Detector.Config = (byte[])NewConfig.Clone();
         }
 
         public static byte[] getDetectorConfig()
         {
             // A copy is returned so callers cannot modify Config in place.
-            byte[] CopyOfCurrentSetting = (byte[])Detector.Config.Clone();
-            return CopyOfCurrentSetting;
+            return (byte[])Detector.Config.Clone();
         }
 
         public static void setDetectorWUP(byte[] NewWUP)
         {
-            byte[] CopyOfNewWUP = (byte[])NewWUP.Clone();
-            Detector.reg_WUP = CopyOfNewWUP;
+            Detector.reg_WUP = (byte[])NewWUP.Clone();
         }
 
         public static byte[] getDetectorWUP()
         {
-            byte[] CopyOfCurrentWUP = (byte[])Detector.reg_WUP.Clone();
-            return CopyOfCurrentWUP;
+            return (byte[])Detector.reg_WUP.Clone();
         }
 
         public static void sleepFromOtherForm()

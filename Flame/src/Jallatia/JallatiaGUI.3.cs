@@ -20,20 +20,20 @@ namespace Jallatia
 
                 // Byte 0 sets the sampling period (period = byte + 1). Values above 1 are lowered
                 // to 1, giving period 2, before switching modes. The period, the divider and the
-                // cached SampleRate must all be updated together.
+                // cached SamplePeriodMs must all be updated together.
                 if (AFE_memory[0] > 1)
                 {
                     newAFE_memory[0] = 1;
 
 
-                    Detector.SetSamplingPeriod(Convert.ToInt16((byte)(newAFE_memory[0] + 1)));
+                    Detector.SetSamplingPeriod(Convert.ToInt16(newAFE_memory[0] + 1));
                     toShorts.setDivider = (uint)newAFE_memory[0] + 1;
                     SamplePeriod.Text = Convert.ToString(Detector.SamplingPeriod);
 
                     MessageBox.Show("Changed sample rate register to keep sample frequency over 60Hz. \n\n" +
                         "This is a requirement of the flame algorithm", "Power Mode Change");
 
-                    this.SampleRate = (uint)Detector.SamplingPeriod;
+                    this.SamplePeriodMs = (uint)Detector.SamplingPeriod;
                 }
                 else
                     newAFE_memory[0] = AFE_memory[0];
@@ -148,10 +148,10 @@ namespace Jallatia
             else
                 speedup = 6;
 
-            // BinWidth is (sample rate / 2) / (FFTWindowWidth / 2) / speedup, with SampleRate
-            // taken as a period in ms. For example, SampleRate 2 and FFTWindowWidth 256 give 500
+            // BinWidth is (sample rate / 2) / (FFTWindowWidth / 2) / speedup, with the sample rate
+            // 1000 / SamplePeriodMs. For example, SamplePeriodMs 2 and FFTWindowWidth 256 give 500
             // Hz, then 250 / 128 = 1.953 Hz/bin, and after the divide by 6 that is 0.326 Hz/bin.
-            BinWidth = ((1000d / SampleRate) / 2) / (FFTWindowWidth / 2d) / speedup;
+            BinWidth = ((1000d / SamplePeriodMs) / 2) / (FFTWindowWidth / 2d) / speedup;
             
             for (int i = 0; i < FFTWindowWidth / 2; i++)
                 FrequencyArray[i] = i * BinWidth;
@@ -159,9 +159,9 @@ namespace Jallatia
             this.FFTBinWidthLabel.Text = "FFT Bin Width: " + (FrequencyArray[1] - FrequencyArray[0]).ToString("0.000") + " Hz/Bin";
             // The window time is FFTWindowWidth samples times the period in seconds times speedup.
             // For example, 256 * 0.002 * 6 = 3.072 s.
-            this.WindowTimeLabel.Text = "Time Length of Window: " + (FFTWindowWidth * (SampleRate / 1000d) * speedup).ToString("0.000") + " s";
+            this.WindowTimeLabel.Text = "Time Length of Window: " + (FFTWindowWidth * (SamplePeriodMs / 1000d) * speedup).ToString("0.000") + " s";
             // Will plot each point up to 30Hz.
-            NumberOfBinsToPlot = Convert.ToInt32(Math.Floor((double)30 / BinWidth));
+            NumberOfBinsToPlot = Convert.ToInt32(Math.Floor(30 / BinWidth));
         }
         private void FFTDataSeriesUpdate(double[][] FFTs)
         {
@@ -209,8 +209,7 @@ namespace Jallatia
         }
         private void AlgorithmBarChartUpdate()
         {
-            double[] temp = new double[4];
-            temp = flameAlgol.ThresholdRatioArray;
+            double[] temp = flameAlgol.ThresholdRatioArray;
         
             // When the trackbar is at 0 the axis maximum falls back to 1, so the Y range is never
             // empty.
@@ -239,18 +238,18 @@ namespace Jallatia
 
             // Convert.ToInt16 throws OverflowException above 32767, so the threshold bars are
             // clamped before conversion.
-            if ((maxFFTs[0] * temp[0]) < 32767.0)
+            if ((maxFFTs[0] * temp[0]) < short.MaxValue)
                 BarPlotSeriesVals[0] = System.Convert.ToInt16(maxFFTs[0] * temp[0]);
             else
-                BarPlotSeriesVals[0] = 32767;
+                BarPlotSeriesVals[0] = short.MaxValue;
 
             BarPlotSeriesVals[1] = System.Convert.ToInt16(maxFFTs[0]);
 
 
-            if ((maxFFTs[1] * temp[1]) < 32767.0)
+            if ((maxFFTs[1] * temp[1]) < short.MaxValue)
                 BarPlotSeriesVals[2] = System.Convert.ToInt16(maxFFTs[1] * temp[1]);
             else
-                BarPlotSeriesVals[2] = 32767;
+                BarPlotSeriesVals[2] = short.MaxValue;
 
             BarPlotSeriesVals[3] = System.Convert.ToInt16(maxFFTs[1]);
 

@@ -66,7 +66,7 @@ namespace Jallatia
         short HighFreq = 10;
         short LowFreq = 1;
         // The sample period in ms, as set on connect.
-        uint SampleRate = 1;
+        uint SamplePeriodMs = 1;
         byte NumChannels;
 
         const int cnSCOPE_MIN = -16384;

@@ -90,7 +90,7 @@ namespace Jallatia
 
                                 // The device is selected before the masked AFE bytes are assigned,
                                 // so that assignment is made with 0x2a already selected.
-                                Detector.SelectedDevice = (byte)0x2a;
+                                Detector.SelectedDevice = (byte)PYRESDK.PYDK_AsicID.ASIC_42ffff;
                                 Detector.reg_AFE = tempAFE;
 
                                 Detector.SetLowPowerMode(false);
@@ -686,7 +686,7 @@ namespace Jallatia
         /// </summary>
         private void ConfigureForNumChannels(byte NumChannels)
         {
-            switch ((int)NumChannels)
+            switch (NumChannels)
             {
                 case 2:
                     panel_osc0.Location = new System.Drawing.Point(577, 31);
@@ -834,32 +834,32 @@ namespace Jallatia
             }
 
             set_gain1.Enabled = true;
-            set_gain1.Text = string.Format("{0}", Detector.ReadGain((byte)0x00));
+            set_gain1.Text = string.Format("{0}", Detector.ReadGain(0x00));
             set_gain2.Enabled = true;
-            set_gain2.Text = string.Format("{0}", Detector.ReadGain((byte)0x01));
+            set_gain2.Text = string.Format("{0}", Detector.ReadGain(0x01));
             Ch0HPF.Enabled = true;
-            Ch0HPF.SelectedIndex = Detector.GetHPFIndex((byte)0x00);
+            Ch0HPF.SelectedIndex = Detector.GetHPFIndex(0x00);
             Ch1HPF.Enabled = true;
-            Ch1HPF.SelectedIndex = Detector.GetHPFIndex((byte)0x01);
+            Ch1HPF.SelectedIndex = Detector.GetHPFIndex(0x01);
             Ch0LPF.Enabled = true;
-            Ch0LPF.SelectedIndex = Detector.GetLPFIndex((byte)0x00);
+            Ch0LPF.SelectedIndex = Detector.GetLPFIndex(0x00);
             Ch1LPF.Enabled = true;
-            Ch1LPF.SelectedIndex = Detector.GetLPFIndex((byte)0x01);
+            Ch1LPF.SelectedIndex = Detector.GetLPFIndex(0x01);
             Ch0Trans.Enabled = true;
-            Ch0Trans.SelectedIndex = Detector.GetTransIndex((byte)0x00);//0.1, 0.5, 1.0, 2.0, 5.0, 10 1=.5
+            Ch0Trans.SelectedIndex = Detector.GetTransIndex(0x00);//0.1, 0.5, 1.0, 2.0, 5.0, 10 1=.5
             Ch1Trans.Enabled = true;
-            Ch1Trans.SelectedIndex = Detector.GetTransIndex((byte)0x01);//0.1, 0.5, 1.0, 2.0, 5.0, 10
+            Ch1Trans.SelectedIndex = Detector.GetTransIndex(0x01);//0.1, 0.5, 1.0, 2.0, 5.0, 10
 
             if (NumChannels > 2)
             {
                 set_gain3.Enabled = true;
-                set_gain3.Text = string.Format("{0}", Detector.ReadGain((byte)0x02));
+                set_gain3.Text = string.Format("{0}", Detector.ReadGain(0x02));
                 Ch2HPF.Enabled = true;
-                Ch2HPF.SelectedIndex = Detector.GetHPFIndex((byte)0x02);
+                Ch2HPF.SelectedIndex = Detector.GetHPFIndex(0x02);
                 Ch2LPF.Enabled = true;
-                Ch2LPF.SelectedIndex = Detector.GetLPFIndex((byte)0x02);
+                Ch2LPF.SelectedIndex = Detector.GetLPFIndex(0x02);
                 Ch2Trans.Enabled = true;
-                Ch2Trans.SelectedIndex = Detector.GetTransIndex((byte)0x02);//0.1, 0.5, 1.0, 2.0, 5.0, 10
+                Ch2Trans.SelectedIndex = Detector.GetTransIndex(0x02);//0.1, 0.5, 1.0, 2.0, 5.0, 10
             }
             else
             {
@@ -871,57 +871,57 @@ namespace Jallatia
             if (NumChannels > 3)
             {
                 set_gain4.Enabled = true;
-                set_gain4.Text = string.Format("{0}", Detector.ReadGain((byte)0x03));
+                set_gain4.Text = string.Format("{0}", Detector.ReadGain(0x03));
                 Ch3HPF.Enabled = true;
-                Ch3HPF.SelectedIndex = Detector.GetHPFIndex((byte)0x03);
+                Ch3HPF.SelectedIndex = Detector.GetHPFIndex(0x03);
                 Ch3LPF.Enabled = true;
-                Ch3LPF.SelectedIndex = Detector.GetLPFIndex((byte)0x03);
+                Ch3LPF.SelectedIndex = Detector.GetLPFIndex(0x03);
                 Ch3Trans.Enabled = true;
-                Ch3Trans.SelectedIndex = Detector.GetTransIndex((byte)0x03);//0.1, 0.5, 1.0, 2.0, 5.0, 10
+                Ch3Trans.SelectedIndex = Detector.GetTransIndex(0x03);//0.1, 0.5, 1.0, 2.0, 5.0, 10
 
                 // With four channels, every gain is forced to 64 and the filter indexes are
                 // changed. The controls are then read back from the device so they show what it
                 // actually holds.
-                Detector.setGain((byte)0x00, 64);
-                Detector.setGain((byte)0x01, 64);
-                Detector.setGain((byte)0x02, 64);
-                Detector.setGain((byte)0x03, 64);
+                Detector.setGain(0x00, 64);
+                Detector.setGain(0x01, 64);
+                Detector.setGain(0x02, 64);
+                Detector.setGain(0x03, 64);
 
-                // Each loop writes successive indexes to one channel, so only the last value
-                // written remains: trans index 2, LPF index 3 and HPF index 3.
-                for (byte index = 0; index < 3; index++)
+                // Channels 0-2 get trans index 3 and channel 3 trans index 2; every channel gets
+                // LPF index 3 and HPF index 1.
+                for (byte channel = 0; channel < 3; channel++)
                 {
-                    Detector.SetTransIndex((byte)0x03, index);
+                    Detector.SetTransIndex(0x03, channel);
                 }
-                Detector.SetTransIndex((byte)0x02, (byte)0x03);
-                for (byte index = 0; index < 4; index++)
+                Detector.SetTransIndex(0x02, 0x03);
+                for (byte channel = 0; channel < 4; channel++)
                 {
-                    Detector.SetLPFIndex((byte)0x03, index);
+                    Detector.SetLPFIndex(0x03, channel);
                 }
 
-                for (byte index = 0; index < 4; index++)
+                for (byte channel = 0; channel < 4; channel++)
                 {
-                    Detector.SetHPFIndex((byte)0x01, index);
+                    Detector.SetHPFIndex(0x01, channel);
                 }
-                set_gain1.Text = string.Format("{0}", Detector.ReadGain((byte)0x00));
-                set_gain2.Text = string.Format("{0}", Detector.ReadGain((byte)0x01));
-                set_gain3.Text = string.Format("{0}", Detector.ReadGain((byte)0x02));
-                set_gain4.Text = string.Format("{0}", Detector.ReadGain((byte)0x03));
+                set_gain1.Text = string.Format("{0}", Detector.ReadGain(0x00));
+                set_gain2.Text = string.Format("{0}", Detector.ReadGain(0x01));
+                set_gain3.Text = string.Format("{0}", Detector.ReadGain(0x02));
+                set_gain4.Text = string.Format("{0}", Detector.ReadGain(0x03));
 
-                Ch0LPF.SelectedIndex = Detector.GetLPFIndex((byte)0x00);
-                Ch1LPF.SelectedIndex = Detector.GetLPFIndex((byte)0x01);
-                Ch2LPF.SelectedIndex = Detector.GetLPFIndex((byte)0x02);
-                Ch3LPF.SelectedIndex = Detector.GetLPFIndex((byte)0x03);
+                Ch0LPF.SelectedIndex = Detector.GetLPFIndex(0x00);
+                Ch1LPF.SelectedIndex = Detector.GetLPFIndex(0x01);
+                Ch2LPF.SelectedIndex = Detector.GetLPFIndex(0x02);
+                Ch3LPF.SelectedIndex = Detector.GetLPFIndex(0x03);
 
-                Ch0HPF.SelectedIndex = Detector.GetHPFIndex((byte)0x00);
-                Ch1HPF.SelectedIndex = Detector.GetHPFIndex((byte)0x01);
-                Ch2HPF.SelectedIndex = Detector.GetHPFIndex((byte)0x02);
-                Ch3HPF.SelectedIndex = Detector.GetHPFIndex((byte)0x03);
+                Ch0HPF.SelectedIndex = Detector.GetHPFIndex(0x00);
+                Ch1HPF.SelectedIndex = Detector.GetHPFIndex(0x01);
+                Ch2HPF.SelectedIndex = Detector.GetHPFIndex(0x02);
+                Ch3HPF.SelectedIndex = Detector.GetHPFIndex(0x03);
 
-                Ch0Trans.SelectedIndex = Detector.GetTransIndex((byte)0x00);
-                Ch1Trans.SelectedIndex = Detector.GetTransIndex((byte)0x01);
-                Ch2Trans.SelectedIndex = Detector.GetTransIndex((byte)0x02);
-                Ch3Trans.SelectedIndex = Detector.GetTransIndex((byte)0x03);
+                Ch0Trans.SelectedIndex = Detector.GetTransIndex(0x00);
+                Ch1Trans.SelectedIndex = Detector.GetTransIndex(0x01);
+                Ch2Trans.SelectedIndex = Detector.GetTransIndex(0x02);
+                Ch3Trans.SelectedIndex = Detector.GetTransIndex(0x03);
 
             }
             else
@@ -946,7 +946,7 @@ namespace Jallatia
         {
             if (Detector != null && Detector.isAlive() && !updateProgress)
             {
-                Detector.setGain((byte)0x00, Convert.ToInt32(set_gain1.Text));
+                Detector.setGain(0x00, Convert.ToInt32(set_gain1.Text));
             }
             FlameAlgorithmEnabled = false;
         }
@@ -955,7 +955,7 @@ namespace Jallatia
         {
             if (Detector != null && Detector.isAlive() && !updateProgress)
             {
-                Detector.setGain((byte)0x01, Convert.ToInt32(set_gain2.Text));
+                Detector.setGain(0x01, Convert.ToInt32(set_gain2.Text));
             }
             FlameAlgorithmEnabled = false;
         }
