@@ -661,8 +661,7 @@ namespace Jallatia
 
 		void extractSettings(string readSettings)
 			{
-			string tmp = readSettings;
-			string[] strings = tmp.Split(',');
+			string[] strings = readSettings.Split(',');
 
 			for (int i = 0; i < strings.Length; i++)
 				{
@@ -1183,11 +1182,10 @@ namespace Jallatia
 
 		void extractSettings(string readSettings)
 			{
-			string tmp = readSettings;
 			// Settings arrive as comma-separated key=value pairs, and keys must match with their
 			// spaces. Example: "No channels =2, Gain 1 =3" sets _noChannels to 2 and _gain[0] to
 			// 3. Unknown keys are ignored; a known key with no '=' throws.
-			string[] strings = tmp.Split(',');
+			string[] strings = readSettings.Split(',');
 
 			for (int i = 0; i < strings.Length; i++)
 				{
